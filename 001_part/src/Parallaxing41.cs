@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class Parallaxing41 : MonoBehaviour {
+	public Material backgrounds;
+	private float parallaxScales;
+	private Transform cam;
+	private Vector3 previousCamPos;
+	Vector2 offset;
+	public Renderer mane;
+	public float smoothing = 1000000000f;
+	void Awake(){
+
+		// Needs a camera tagged MainCamera, or Camera.main is null here.
+		cam = Camera.main.transform;
+		mane = GetComponent<Renderer>();
+	}
+	void Start(){
+		previousCamPos = cam.position;
+		parallaxScales = 0f;
+		parallaxScales = 0.042f;
+	}
+
+	void FixedUpdate(){
+		// Applies the offset from the previous step, so the first step applies (0, 0).
+		mane.material.mainTextureOffset = offset;
+
+		// Camera moving +10 on x at 0.042 gives -0.42, raising the target offset by 0.42.
+		float parallax = (previousCamPos.x - cam.position.x) * parallaxScales;
+
+		float backgroundTargetPosX = backgrounds.mainTextureOffset.x -parallax;
+
+		offset = new Vector2 (backgroundTargetPosX, 0);
+
+		// Lerp clamps t at 1, so this smoothing snaps straight to the target.
+		backgrounds.mainTextureOffset = Vector3.Lerp (backgrounds.mainTextureOffset, offset, smoothing*Time.deltaTime);
+
+		previousCamPos = cam.position;
+	}
+}

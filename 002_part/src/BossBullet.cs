@@ -1,0 +1,60 @@
+using System;
+
+using System.Runtime.CompilerServices;
+
+using UnityEngine;
+
+[Serializable]
+public class BossBullet : MonoBehaviour
+{
+/*Attributes*/
+    public int bossBulletSpeed;
+    public PolygonCollider2D bulletCollider;
+/*Methods*/
+    public BossBullet() : base()
+    {
+        return;
+    }
+    public virtual void Awake()
+    {
+        // Range with int arguments excludes the upper bound, so speed is -25 to -16; the negative
+        // value times Vector2.left moves the bullet right.
+        bossBulletSpeed = (int)(UnityEngine.Random.Range(-25, -15));
+        bulletCollider = (PolygonCollider2D)GetComponent(typeof(PolygonCollider2D));
+        return;
+    }
+    public virtual void Start()
+    {
+        return;
+    }
+    public virtual void FixedUpdate()
+    {
+        bool isTrue = default(bool);
+    	UnityEngine.Transform bulletTransform = transform;
+    	Vector2 vector = Vector2.left * (float)bossBulletSpeed;
+    	bulletTransform.Translate(vector * Time.deltaTime);
+    	isTrue = true;
+    	// While any of the three protection states is on, the bullet becomes a trigger and passes
+    	// through the player without a physical collision.
+    	if (Invincible.InvMode == isTrue || Invincible.AfterBurn == isTrue || Perks.ghost == isTrue)
+    	{
+    		bulletCollider.isTrigger = true;
+    	}
+    	// Collision is restored only when all three states are off.
+    	if (!Invincible.InvMode && !Invincible.AfterBurn && !Perks.ghost)
+    	{
+    		bulletCollider.isTrigger = false;
+    	}
+    	return;
+    }
+    public virtual void OnCollisionEnter2D(Collision2D other)
+    {
+        // Destroys the bullet on any collision unless ghost is on; FindGameObjectsWithTag returns
+        // an array, empty rather than null when no player exists.
+        if (GameObject.FindGameObjectsWithTag("Player") != null && !Perks.ghost)
+        {
+            UnityEngine.Object.Destroy(base.gameObject);
+        }
+        return;
+    }
+}

@@ -1,0 +1,69 @@
+using UnityEngine;
+
+/// <summary>
+/// Player-drivable vehicle moved by forces on its Rigidbody2D.
+/// </summary>
+public class Car : MonoBehaviour {
+
+	public static bool CarMode; 
+	public GameObject jn; 
+	public GameObject CarChild;
+	public int JumpForce; 
+	public int speedForce;
+	public Rigidbody2D CarBody;
+	public float carRot;
+	
+	// Use this for initialization
+	void Awake () {
+		CarMode = false; 
+		JumpForce = 1000;
+		speedForce = 10;
+		CarBody = GetComponent<Rigidbody2D>();
+	}
+	
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Space applies a single impulse-style force once per key press; A and D push every frame
+		// while held.
+		if (Input.GetKeyDown (KeyCode.Space))
+			CarBody.AddForce(transform.up * JumpForce); 
+
+		if (Input.GetKey (KeyCode.D))
+			CarBody.AddForce (transform.right * speedForce); 
+
+		if (Input.GetKey (KeyCode.A))
+			CarBody.AddForce (transform.right * -speedForce); 
+
+
+		
+	}
+
+	void OnTriggerEnter2D (Collider2D other) {
+		if (other.gameObject.name == "Vehicle")
+			CarMode = true; 
+	}
+
+	void OnCollisionEnter2D (Collision2D other) {
+		// FindGameObjectsWithTag returns an array, not null, so any collision sets CarMode to
+		// true.
+		if (GameObject.FindGameObjectsWithTag ("Player") != null)
+			CarMode = true;
+
+	}
+
+	void OnCollisionExit2D (Collision2D other) {
+		// For the same reason, any collision ending clears CarMode.
+		if (GameObject.FindGameObjectsWithTag ("Player") != null)
+			CarMode = false; 
+	
+	}
+
+	void LateUpdate () {
+	
+	}
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Scrolls this renderer's texture according to the horizontal speed of the GreenDragon body.
+/// </summary>
+public class SpeedParallax1 : MonoBehaviour {
+
+	public float speed;
+	public Vector2 offset;
+	public Rigidbody2D GreenDragon;
+	public int character;
+
+	void Awake() 
+	{
+		character = PlayerPrefs.GetInt ("character");
+	}
+
+        void Start () {
+	}
+
+	void FixedUpdate () 
+	{
+		// The offset is applied before it is recomputed, so the texture always shows the value
+		// from the previous physics step.
+		GetComponent<Renderer> ().material.mainTextureOffset = offset;
+
+		// Only character 1 scrolls; other characters leave the offset unchanged.
+		if (character == 1) 
+		{
+			// Example: at a velocity x of 10 and Time.time 5, the offset is 5 * 10 / 50 = 1.
+			offset = new Vector2(Time.time * transform.TransformDirection((Vector3)GreenDragon.velocity).x / 50 , 0);
+		}
+		speed = (transform.TransformDirection ((Vector3)GreenDragon.velocity).x / 50);
+
+	}
+}
