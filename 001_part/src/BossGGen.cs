@@ -33,7 +33,7 @@ void Start()
        enemys.Add(objectChake);
     }
 
-    private void GenerateEnemysIfRequired()
+    protected void GenerateEnemysIfRequired()
     {
         float playerX = transform.position.x;
         float removeEnemysX = playerX - 10;float addEnemysX = playerX;
