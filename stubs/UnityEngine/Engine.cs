@@ -325,7 +325,7 @@ namespace UnityEngine
 
 		static bool Serialized(FieldInfo f)
 		{
-			if (f.IsNotSerialized || f.IsInitOnly) return false;
+			if (f.Attributes.HasFlag(FieldAttributes.NotSerialized) || f.IsInitOnly) return false;
 			return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
 		}
 

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+namespace Example
+{
+	public static partial class Scenes
+	{
+		static void Menu()
+		{
+			var cam = Obj("Main Camera", "MainCamera", typeof(MenuControls));
+			Set(cam, "CameraTransform", cam.transform);
+			foreach (var name in new[] { "GreenDragon", "BlueBob", "Dino", "RedDragon", "YG", "Cyan" }) Obj(name);
+			var panels = Obj("Panels");
+			Obj("CharacterSelect", typeof(CharacterSelect)).transform.parent = panels.transform;
+			Obj("Start", typeof(Start)).transform.parent = panels.transform;
+			Obj("Upgrade", typeof(Upgrade)).transform.parent = panels.transform;
+			foreach (var t in new[] {
+				typeof(SplashHide), typeof(Menu1), typeof(CharacterInfo), typeof(Player), typeof(PlayerUpgradeAnim),
+				typeof(GdSkinsMenu), typeof(BbSkinsMenu), typeof(RdSkinsMenu), typeof(DnSkinsMenu), typeof(YgSkinsMenu), typeof(CySkinsMenu),
+				typeof(Menu2), typeof(UpgradesInfo), typeof(Upgrade1), typeof(Upgrade2), typeof(Upgrade3), typeof(Upgrade4), typeof(Upgrade5), typeof(Upgrade6),
+				typeof(PerkUpgrade), typeof(Modes), typeof(HeyZap), typeof(Menu3), typeof(BGColors), typeof(CloudMenu), typeof(BgRotate),
+				typeof(MenuMusic), typeof(Level), typeof(Settings) })
+				Obj(t.Name, t);
+			GameObject.Find("CloudMenu").AddComponent<Renderer>();
+			Fill();
+		}
+	}
+}
