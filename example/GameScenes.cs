@@ -1,12 +1,131 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 namespace Example
 {
 	public static partial class Scenes
 	{
+		/// <summary>An object inside another; inside a prefab it is part of the prefab.</summary>
+		static GameObject Child(GameObject parent, string name, params Type[] scripts)
+		{
+			var g = Obj(name, scripts);
+			if (!Engine.Live().Contains(parent)) { Engine.Asset(g); assets.Add(g); }
+			g.transform.parent = parent.transform;
+			return g;
+		}
+
+		static GameObject Inactive(GameObject g)
+		{
+			g.SetActive(false);
+			return g;
+		}
+
+		/// <summary>
+		/// A run. The six characters (tagged "Player") carry the scripts that hear their contacts (Points, Perks,
+		/// PerksAnim) and their skins; the camera, with the four levels' generators under it, rides on the
+		/// character that the saved "character" picks, as Desert1 turns that one on.
+		/// </summary>
 		static void Desert1()
 		{
+			var bullets = new GameObject[5];
+			var bulletTypes = new[] { typeof(Bullet), typeof(Bullet1), typeof(Bullet2), typeof(Bullet3), typeof(Bullet4) };
+			for (int i = 0; i < 5; i++)
+			{
+				bullets[i] = Prefab(i == 0 ? "bullet" : "bullet" + i, bulletTypes[i]);
+				bullets[i].AddComponent<BoxCollider2D>();
+			}
+			var characters = new[] {
+				Obj("GreenDragon", "Player", typeof(GreenDragon), typeof(GdSkins)),
+				Obj("BlueBob", "Player", typeof(BlueBob), typeof(BbSkins)),
+				Obj("RedDragon", "Player", typeof(RedDragon), typeof(RdSkins)),
+				Obj("Dino", "Player", typeof(Dino), typeof(DnSkins)),
+				Obj("YG", "Player", typeof(YG), typeof(YgSkins)),
+				Obj("Cyan", "Player", typeof(Cyan), typeof(CySkins)) };
+			foreach (var c in characters)
+			{
+				c.AddComponent<Points>();
+				c.AddComponent<Perks>();
+				c.AddComponent<PerksAnim>();
+				c.AddComponent<Rigidbody2D>();
+				c.AddComponent<PolygonCollider2D>();
+				for (int i = 0; i < 5; i++) Set(c, i == 0 ? "bullet" : "bullet" + i, bullets[i]);
+			}
+			int chosen = Mathf.Clamp(PlayerPrefs.GetInt("character"), 1, 6);
+			var cam = Obj("Main Camera", "MainCamera");
+			cam.transform.parent = characters[chosen - 1].transform;
+
+			var bombTypes = new[] { typeof(BombB), typeof(BombG), typeof(BombP), typeof(BombR), typeof(BombY) };
+			var chunk = Prefab("Chunk");
+			chunk.tag = "Clone";
+			for (int i = 0; i < bombTypes.Length; i++)
+			{
+				var bomb = Child(chunk, bombTypes[i].Name, bombTypes[i], typeof(BombRotate));
+				if (bomb.name == "BombB" || bomb.name == "BombY") bomb.AddComponent<BoxCollider2D>(); else bomb.AddComponent<CircleCollider2D>();
+				bomb.AddComponent<SpriteRenderer>();
+				bomb.transform.localPosition = new Vector3(i * 2, i % 2 == 0 ? 1 : -1, 0);
+			}
+			for (int i = 0; i < 3; i++)
+			{
+				var coin = Child(chunk, "Coin");
+				coin.tag = "Coins";
+				coin.transform.localPosition = new Vector3(i + 1, 0, 0);
+			}
+			var perk = Prefab("PerkChunk");
+			perk.tag = "Clone";
+			Child(perk, "?");
+
+			var bosses = new[] { "BossG", "BossP", "BossB", "BossR" };
+			var bossTypes = new[] { typeof(BossG), typeof(BossP), typeof(BossB), typeof(BossR) };
+			var dieTypes = new[] { typeof(BossGDie), typeof(BossPDie), typeof(BossBDie), typeof(BossRDie) };
+			var genTypes = new[] { typeof(BossGGen), typeof(BossPGen), typeof(BossBGen), typeof(BossRGen) };
+			var levelTypes = new[] { typeof(ModesGameC1), typeof(ModesGameC2), typeof(ModesGameC3), typeof(ModesGameC4) };
+			var contentTypes = new[] { typeof(PerkGen), typeof(BC2), typeof(BC3), typeof(BC4) };
+			for (int i = 0; i < 4; i++)
+			{
+				var boss = Prefab(bosses[i], bossTypes[i]);
+				boss.AddComponent<PolygonCollider2D>();
+				var shot = Prefab(bosses[i] + "Bullet", typeof(BossBullet));
+				shot.AddComponent<PolygonCollider2D>();
+				Set(boss, i == 3 ? "bossRullet" : "bossBullet", shot);
+				Obj(bosses[i] + "Die", dieTypes[i]);
+				var level = Obj("Level" + (i + 1), levelTypes[i], genTypes[i], contentTypes[i]);
+				level.transform.parent = cam.transform;
+				level.GetComponent<BossGGen>().availableEnemys = new[] { boss };
+				((BossGGen)level.GetComponent(contentTypes[i])).availableEnemys = new[] { i == 0 ? perk : chunk };
+			}
+
+			var maps = new[] { "Desert1", "RedMt2", "WaterCave3", "AsianRuins4", "Darkcave5", "BlueMtn6", "NightForest7", "BlueJungle8",
+				"NorthOver9", "GreenWalk10", "PurpleMidnight11", "BeachTime12", "MoonLight13", "Halloween14", "DeepJungle15",
+				"MidOcean16", "CanadianForest17", "FunkyTown18" };
+			var mapObjects = Array.ConvertAll(maps, map => Inactive(Obj(map)));
+			foreach (var t in typeof(Parallaxing41).Assembly.GetTypes())
+				if (t.Name.StartsWith("Parallaxing"))
+				{
+					var layer = Obj(t.Name, t);
+					layer.AddComponent<Renderer>();
+					var digits = t.Name.Substring("Parallaxing".Length);
+					layer.transform.parent = mapObjects[int.Parse(digits.Substring(0, digits.Length - 1)) - 1].transform;
+				}
+
+			var game = Obj("Game", typeof(Desert1));
+			game.AddComponent<BoxCollider2D>();
+			Obj("Portal", typeof(Portal)).AddComponent<BoxCollider2D>().isTrigger = true;
+			Obj("Floor").AddComponent<BoxCollider2D>().isTrigger = true;
+			Obj("EntranceTrigger").AddComponent<BoxCollider2D>().isTrigger = true;
+			Obj("TopCollider", typeof(TopCollider)).AddComponent<BoxCollider2D>();
+			Inactive(Obj("PauseMenu", typeof(PausePanel)));
+			Inactive(Obj("LifeContinuePanel", typeof(LifeContinue)));
+			Inactive(Obj("GameOverPanel", typeof(GameOverScreen)));
+			Inactive(Obj("GameOverPanelTA", typeof(GameOverScreenTA)));
+			Inactive(Obj("GameOverPanelS", typeof(GameOverScreenS)));
+			foreach (var t in new[] { typeof(Invincible), typeof(ModesGame), typeof(InGameMusic), typeof(Scrape), typeof(CleanUp),
+				typeof(Sparkle), typeof(CarRott), typeof(carRot) })
+				Obj(t.Name, t);
+			foreach (var t in new[] { typeof(SimpleParallax), typeof(SpeedParallax1), typeof(MoveGround) })
+				Obj(t.Name, t).AddComponent<Renderer>();
+			Set(GameObject.Find("MoveGround"), "GD", characters[0].GetComponent<Rigidbody2D>());
+			Obj("Car", typeof(Car)).AddComponent<Rigidbody2D>().gravityScale = 0;
 			Fill();
 		}
 

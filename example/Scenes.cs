@@ -79,15 +79,16 @@ namespace Example
 							if (f.Attributes.HasFlag(FieldAttributes.NotSerialized) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
 							var v = f.GetValue(c);
 							if (v != null && !(v is UnityEngine.Object && (UnityEngine.Object)v == null)) continue;
-							var filled = Blank(f.FieldType, t.Name + "." + f.Name, f.Name, real);
+							var filled = Blank(f.FieldType, t.Name + "." + f.Name, f.Name, real, real.Contains(g) ? null : g.transform);
 							if (filled != null) f.SetValue(c, filled);
 						}
 		}
 
-		static object Blank(Type type, string name, string field, List<GameObject> real)
+		/// <summary>A prefab's own placeholders go inside it, so that each copy gets its own.</summary>
+		static object Blank(Type type, string name, string field, List<GameObject> real, Transform prefab)
 		{
 			var match = real.FirstOrDefault(g => Key(g.name) == Key(field));
-			if (type == typeof(GameObject)) return match ?? new GameObject(name);
+			if (type == typeof(GameObject)) return match ?? Inside(new GameObject(name), prefab);
 			if (typeof(MonoBehaviour).IsAssignableFrom(type))
 				return real.Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
 			if (typeof(Component).IsAssignableFrom(type))
@@ -95,7 +96,7 @@ namespace Example
 				if (match != null && match.GetComponent(type) != null) return match.GetComponent(type);
 				var g = new GameObject(name);
 				if (type == typeof(Transform)) return Engine.Asset(g).transform;
-				return g.AddComponent(type);
+				return Inside(g, prefab).AddComponent(type);
 			}
 			if (type == typeof(AudioClip)) return AudioClip.Create(name, 2 * 44100, 1, 44100, false);
 			if (type == typeof(Sprite) || type == typeof(AnimationClip) || type == typeof(Material))
@@ -108,6 +109,13 @@ namespace Example
 			if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
 			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
 			return null;
+		}
+
+		static GameObject Inside(GameObject g, Transform prefab)
+		{
+			if (prefab == null) return g;
+			Engine.Asset(g).transform.parent = prefab;
+			return g;
 		}
 	}
 }

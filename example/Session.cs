@@ -33,6 +33,8 @@ namespace Example
 			var words = line.Trim().Split((char[])null, 3, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) return !Engine.quit;
 			string arg = words.Length > 1 ? words[1] : "", rest = words.Length > 2 ? words[2] : "";
+			// The player sees the scene's first frame before it can click or touch anything.
+			if (Engine.sceneFrames == 0 && (words[0] == "click" || words[0] == "touch" || words[0] == "type")) Engine.Frame();
 			switch (words[0])
 			{
 				case "wait": Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture)); break;

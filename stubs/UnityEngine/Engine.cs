@@ -29,6 +29,8 @@ namespace UnityEngine
 		internal static readonly List<AsyncOperation> asyncLoads = new List<AsyncOperation>();
 		static float fixedAccum;
 		public static int frame;
+		/// <summary>Frames run since the loaded scene was built.</summary>
+		public static int sceneFrames;
 		public static bool quit;
 		/// <summary>Exceptions the scripts threw; each is printed and the frame goes on.</summary>
 		public static readonly List<Exception> Errors = new List<Exception>();
@@ -48,6 +50,7 @@ namespace UnityEngine
 			doomed.Clear();
 			asyncLoads.Clear();
 			pendingLoad = null;
+			sceneFrames = 0;
 			scene = new Scene(sceneName);
 			building = scene;
 			Action builder;
@@ -97,6 +100,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
+			sceneFrames++;
 			float dt = FrameTime * Time.timeScale;
 			Time.time += dt;
 			fixedAccum += dt;
