@@ -129,8 +129,20 @@ namespace Example
 			Fill();
 		}
 
+		/// <summary>The older runner: Level1A turns on the character saved in "currentCharacter".</summary>
 		static void Level1A()
 		{
+			for (int i = 1; i <= 3; i++)
+			{
+				var c = Inactive(Obj("Character" + i, "Player", typeof(PointSystem), typeof(CharacterControls)));
+				c.AddComponent<Rigidbody2D>();
+				c.AddComponent<AudioSource>();
+			}
+			Obj("Level1A", typeof(Level1A));
+			Obj("Enemy", typeof(EnemyLite));
+			Obj("BrownBat", typeof(BrownBatLite));
+			Obj("BlackBat", typeof(BlackBatLite));
+			Obj("PerksLite", typeof(PerksLite));
 			Fill();
 		}
 	}
