@@ -10,6 +10,8 @@ namespace Example
 			var cam = Obj("Main Camera", "MainCamera", typeof(MenuControls));
 			Set(cam, "CameraTransform", cam.transform);
 			foreach (var name in new[] { "GreenDragon", "BlueBob", "Dino", "RedDragon", "YG", "Cyan" }) Obj(name);
+			Obj("StatList");
+			Inactive(Obj("SkinList"));
 			var panels = Obj("Panels");
 			Obj("CharacterSelect", typeof(CharacterSelect)).transform.parent = panels.transform;
 			Obj("Start", typeof(Start)).transform.parent = panels.transform;

@@ -94,6 +94,14 @@ namespace Example
 			var c = Holder(target.Substring(0, dot));
 			var m = c.GetType().GetMethod(target.Substring(dot + 1), BindingFlags.Public | BindingFlags.Instance);
 			if (m == null) throw new ArgumentException("no public method " + target);
+			// A button that the script shows and hides itself (onBuy: buyButton) can't be pressed while hidden.
+			var name = m.Name.StartsWith("on") ? m.Name.Substring(2) : m.Name;
+			var button = c.GetType().GetField(char.ToLowerInvariant(name[0]) + name.Substring(1) + "Button");
+			if (button != null && button.GetValue(c) is GameObject && !((GameObject)button.GetValue(c)).activeInHierarchy)
+			{
+				output.WriteLine("hidden: " + target);
+				return;
+			}
 			Engine.Call(c, m.Name, m.GetParameters().Select(p => p.HasDefaultValue ? p.DefaultValue : null).ToArray());
 		}
 

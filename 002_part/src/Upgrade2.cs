@@ -1150,9 +1150,9 @@ public class Upgrade2 : MonoBehaviour
             }
             if (GotMoney == false && unlocked == true)
             {
-                // When the part is unaffordable, the buy button is shown again only at max level.
-                // Otherwise it keeps the state an earlier frame left it in.
-                if (maxLevelReached == true) buyButton.SetActive(true);
+                // When the part is unaffordable, the buy button still shows (in red) below max
+                // level.
+                if (maxLevelReached != true) buyButton.SetActive(true);
                 buyGreen.SetActive(false);
                 buyRed.SetActive(true);
                 levelNeeded.SetActive(false);
