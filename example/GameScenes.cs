@@ -23,8 +23,8 @@ namespace Example
 
 		/// <summary>
 		/// A run. The six characters (tagged "Player") carry the scripts that hear their contacts (Points, Perks,
-		/// PerksAnim) and their skins; the camera, with the four levels' generators under it, rides on the
-		/// character that the saved "character" picks, as Desert1 turns that one on.
+		/// PerksAnim) and their skins; the camera, with the four levels' generators 10 units ahead of it, rides
+		/// on the character that the saved "character" picks, as Desert1 turns that one on.
 		/// </summary>
 		static void Desert1()
 		{
@@ -91,8 +91,9 @@ namespace Example
 				Obj(bosses[i] + "Die", dieTypes[i]);
 				var level = Obj("Level" + (i + 1), levelTypes[i], genTypes[i], contentTypes[i]);
 				level.transform.parent = cam.transform;
+				level.transform.localPosition = new Vector3(10, 0, 0);
 				level.GetComponent<BossGGen>().availableEnemys = new[] { boss };
-				((BossGGen)level.GetComponent(contentTypes[i])).availableEnemys = new[] { i == 0 ? perk : chunk };
+				((BossGGen)level.GetComponent(contentTypes[i])).availableEnemys = new[] { chunk, perk };
 			}
 
 			var maps = new[] { "Desert1", "RedMt2", "WaterCave3", "AsianRuins4", "Darkcave5", "BlueMtn6", "NightForest7", "BlueJungle8",
@@ -129,16 +130,18 @@ namespace Example
 			Fill();
 		}
 
-		/// <summary>The older runner: Level1A turns on the character saved in "currentCharacter".</summary>
+		/// <summary>The older runner: Level1A turns on the character saved in "currentCharacter"; the first
+		/// is "GreenDragon.", as BrownBatLite looks it up.</summary>
 		static void Level1A()
 		{
+			var level = Obj("Level1A", typeof(Level1A));
 			for (int i = 1; i <= 3; i++)
 			{
-				var c = Inactive(Obj("Character" + i, "Player", typeof(PointSystem), typeof(CharacterControls)));
+				var c = Inactive(Obj(i == 1 ? "GreenDragon." : "Character" + i, "Player", typeof(PointSystem), typeof(CharacterControls)));
 				c.AddComponent<Rigidbody2D>();
 				c.AddComponent<AudioSource>();
+				Set(level, "character" + i, c);
 			}
-			Obj("Level1A", typeof(Level1A));
 			Obj("Enemy", typeof(EnemyLite));
 			Obj("BrownBat", typeof(BrownBatLite));
 			Obj("BlackBat", typeof(BlackBatLite));

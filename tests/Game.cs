@@ -29,6 +29,25 @@ namespace Tests
 			session = new Session(output, scene);
 		}
 
+		/// <summary>A run from the menu: the saved character (owned), the mode's button, Play, then the
+		/// entrance dive ends on the floor.</summary>
+		public static Game Run(string character, string mode, params object[] prefs)
+		{
+			int n = Array.IndexOf(new[] { "GreenDragon", "BlueBob", "RedDragon", "Dino", "YG", "Cyan" }, character) + 1;
+			var all = new object[] { "character", n, "Char" + n + "Purchased", 1 };
+			var game = new Game("Menu", Concat(all, prefs));
+			game.Do("seed 1", "click Modes." + mode, "click Level.onPlay", "wait 1", "touch " + character + " Floor", "touch " + character + " Floor exit");
+			return game;
+		}
+
+		static object[] Concat(object[] a, object[] b)
+		{
+			var r = new object[a.Length + b.Length];
+			a.CopyTo(r, 0);
+			b.CopyTo(r, a.Length);
+			return r;
+		}
+
 		/// <summary>Runs the commands, one per line, and returns what they printed.</summary>
 		public string Do(params string[] commands)
 		{

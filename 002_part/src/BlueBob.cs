@@ -968,6 +968,7 @@ public class BlueBob : MonoBehaviour
     {
         startbbLevel = bbLevel;
         levelUpBonus += 100;
+        Points.Score += levelUpBonus;
         AudioLevelUp.Play();
         bbLevelUp = false;
         PlayerPrefs.SetInt("bbLevel", bbLevel);

@@ -199,9 +199,8 @@ public class BossB : MonoBehaviour
             bossBDamage = (float)1.5;
         }
 
-        // Shooting stops for good only on the first two characters' game over; the flag is not
-        // cleared here.
-        if (GreenDragon.GameOver1 == qr || BlueBob.GameOver2 == qr)
+        // Shooting stops for good on any character's game over; the flag is not cleared here.
+        if (GreenDragon.GameOver1 == qr || BlueBob.GameOver2 == qr || RedDragon.GameOver3 == qr || Dino.GameOver4 == qr || YG.GameOver5 == qr || Cyan.GameOver6 == qr)
             stopShooting = true;
     }
 

@@ -194,6 +194,10 @@ public class BossG : MonoBehaviour
             BossCollider.isTrigger = false;
             bossGDamage = (float)0.5;
         }
+
+        // Shooting stops for good on any character's game over.
+        if (GreenDragon.GameOver1 == qr || BlueBob.GameOver2 == qr || RedDragon.GameOver3 == qr || Dino.GameOver4 == qr || YG.GameOver5 == qr || Cyan.GameOver6 == qr)
+            stopShooting = true;
     }
 
     /// <summary>

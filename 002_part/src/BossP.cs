@@ -200,8 +200,9 @@ public class BossP : MonoBehaviour {
 			bossPDamage = 1; 
 		}
 
-		// Only the first two characters' game-over flags stop shooting here.
-		if ((GreenDragon.GameOver1 == True) || (BlueBob.GameOver2 == True))
+		// Any character's game over stops shooting.
+		if ((GreenDragon.GameOver1 == True) || (BlueBob.GameOver2 == True) || (RedDragon.GameOver3 == True)
+			|| (Dino.GameOver4 == True) || (YG.GameOver5 == True) || (Cyan.GameOver6 == True))
 			stopShooting = true; 
 		
 	}

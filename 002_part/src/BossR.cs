@@ -179,7 +179,8 @@ public class BossR : MonoBehaviour {
 			bossRDamage = 2; 
 		}
 
-		if ((GreenDragon.GameOver1 == True) || (BlueBob.GameOver2 == True))
+		if ((GreenDragon.GameOver1 == True) || (BlueBob.GameOver2 == True) || (RedDragon.GameOver3 == True)
+			|| (Dino.GameOver4 == True) || (YG.GameOver5 == True) || (Cyan.GameOver6 == True))
 			stopShooting = true; 
 		
 	}

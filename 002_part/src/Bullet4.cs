@@ -27,8 +27,8 @@ public class Bullet4 : MonoBehaviour
         // Character ids 1 to 6 pick the speed source below; any other id leaves bulletSpeed at 0
         // and the bullet stands still.
         character = (int)(PlayerPrefs.GetInt("character"));
-        // Static, so every Awake of this type resets the shared damage value to 1.
-        BulletDamage = 1;
+        // The top fire-power tier deals 3, after the tiers' 1, 1.5, 2 and 2.5.
+        BulletDamage = 3;
         return;
     }
     public virtual void Start()
