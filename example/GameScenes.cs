@@ -92,7 +92,7 @@ namespace Example
 				var level = Obj("Level" + (i + 1), levelTypes[i], genTypes[i], contentTypes[i]);
 				level.transform.parent = cam.transform;
 				level.transform.localPosition = new Vector3(10, 0, 0);
-				level.GetComponent<BossGGen>().availableEnemys = new[] { boss };
+				genTypes[i].GetField("availableEnemys").SetValue(level.GetComponent(genTypes[i]), new[] { boss });
 				((BossGGen)level.GetComponent(contentTypes[i])).availableEnemys = new[] { chunk, perk };
 			}
 

@@ -40,14 +40,14 @@ namespace Example
 				case "wait": Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture)); break;
 				case "press": Engine.Press(arg); break;
 				case "release": Engine.Release(arg); break;
-				case "click": Click(arg); break;
-				case "touch": Touch(arg, rest); break;
+				case "click": Click(arg); Engine.EndFrame(); break;
+				case "touch": Touch(arg, rest); Engine.EndFrame(); break;
 				case "show": Show(); break;
 				case "prefs":
 					foreach (var kv in PlayerPrefs.All().OrderBy(kv => kv.Key, StringComparer.Ordinal))
 						output.WriteLine(kv.Key + " = " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture));
 					break;
-				case "type": Type(arg, rest); break;
+				case "type": Type(arg, rest); Engine.EndFrame(); break;
 				case "add":
 					var g = new GameObject(arg);
 					g.AddComponent(Script(arg));

@@ -89,5 +89,118 @@ namespace Tests
 			Assert.True(Invincible.Fill > 0);
 			Assert.True(bomb == null);
 		}
+
+		[Fact]
+		public void J16_TheBossHoldsShootsAndDiesToBullets()
+		{
+			var game = Game.Run("GreenDragon", "onClassic");
+			game.Do("wait 2");
+			var boss = GameObject.Find("BossG(Clone)");
+			Assert.True(boss.transform.position.x > Player.transform.position.x + 15);
+			game.Do("wait 6");
+			Assert.True(BossG.stopChar);
+			Assert.Equal(0f, GreenDragon.flyForce1);
+			float health = GreenDragon.gdhealth;
+			game.Do("touch GreenDragon BossGBullet(Clone) hit");
+			Assert.Equal(health - 0.5f, GreenDragon.gdhealth);
+			game.Do("press space", "wait 0.1", "release space");
+			for (int i = 0; i < 40 && boss != null; i++) game.Do("touch BossG bullet(Clone) hit");
+			Assert.True(boss == null);
+			Assert.False(BossG.stopChar);
+			game.Do("wait 0.1");
+			Assert.NotNull(GameObject.Find("BossGDie.BossGExplode(Clone)"));
+			Assert.Equal(40f, Points.PlayerScore);
+		}
+
+		[Fact]
+		public void EveryBossStopsShootingOnAnyCharactersGameOver()
+		{
+			var game = Game.Run("Dino", "onClassic", "Char4Purchased", 1);
+			foreach (var boss in new[] { game.Script<BossPGen>().availableEnemys[0], game.Script<BossBGen>().availableEnemys[0], game.Script<BossRGen>().availableEnemys[0] })
+				Object.Instantiate(boss, Player.transform.position + new Vector3(5, 0, 0), Quaternion.identity);
+			game.Do("wait 2");
+			for (int i = 0; i < 20 && !Dino.GameOver4; i++) game.Do("touch Dino BossRBullet(Clone) hit", "wait 0.5");
+			game.Do("wait 0.1");
+			foreach (var name in new[] { "BossG", "BossP", "BossB", "BossR" })
+				Assert.True((bool)GameObject.Find(name + "(Clone)").GetComponent(name).GetType().GetField("stopShooting").GetValue(GameObject.Find(name + "(Clone)").GetComponent(name)));
+		}
+
+		[Fact]
+		public void J17_ModesSwitchTheLevelsGeneratorsWhichKeepContentAhead()
+		{
+			var game = Game.Run("GreenDragon", "onClassic");
+			game.Do("touch Portal GreenDragon", "wait 0.1");
+			var level = GameObject.Find("Level2");
+			Assert.True(level.GetComponent<BC2>().enabled);
+			Assert.True(level.GetComponent<BossPGen>().enabled);
+			game.Do("press d", "wait 8");
+			var placed = level.GetComponent<BC2>().enemys;
+			float x = level.transform.position.x;
+			Assert.NotEmpty(placed);
+			Assert.True(placed.Max(g => g.transform.position.x) > x);
+			Assert.True(placed.All(g => g.transform.position.x >= x - 10 - 1));
+
+			game = Game.Run("GreenDragon", "onTA");
+			game.Do("touch Portal GreenDragon", "touch Portal GreenDragon", "wait 0.1");
+			Assert.False(GameObject.Find("Level2").GetComponent<BC2>().enabled);
+			Assert.False(GameObject.Find("Level2").GetComponent<BossPGen>().enabled);
+		}
+
+		[Fact]
+		public void J18_APerkPickupSpinsTheReelThenGrantsItsPower()
+		{
+			var game = Game.Run("GreenDragon", "onClassic", "Perk1Time", 10, "Perk2Time", 10, "Perk4Time", 10, "Perk5Time", 10);
+			game.Do("touch GreenDragon ?", "wait 0.1");
+			Assert.False(PerksAnim.allowToPerk);
+			Assert.True(game.Script<PerksAnim>().Reel.activeSelf);
+			game.Do("wait 4.2");
+			bool[] powers = { Perks.ghost, game.Script<Perks>().shrink, Perks.Health || GreenDragon.gdhealth > 2.5f, Perks.doubleUp, Perks.tripleUp };
+			Assert.True(powers[Perks.perk - 1]);
+		}
+
+		[Fact]
+		public void J19_TheExtraBoostFillsTheBarThenInvincibilityAndAfterburnFollow()
+		{
+			var game = Game.Run("GreenDragon", "onClassic", "hasExtraBoost", 1);
+			Assert.Equal(1f, Invincible.Fill);
+			game.Do("wait 3.1");
+			Assert.True(Invincible.InvMode);
+			Assert.Equal(50f, GreenDragon.flyForce1);
+			game.Do("wait 4");
+			Assert.False(Invincible.InvMode);
+			Assert.True(Invincible.AfterBurn);
+			game.Do("wait 2");
+			Assert.False(Invincible.AfterBurn);
+			Assert.Equal(0, PlayerPrefs.GetInt("hasExtraBoost"));
+		}
+
+		[Fact]
+		public void J20_ThePortalMovesToTheNextLevelAndClearsBombsAndCoins()
+		{
+			var game = Game.Run("GreenDragon", "onClassic");
+			game.Do("wait 1");
+			var chunk = GameObject.Find("Chunk(Clone)");
+			game.Do("touch Portal GreenDragon");
+			Assert.True(chunk == null);
+			Assert.Null(GameObject.Find("Level1"));
+			Assert.NotNull(GameObject.Find("Level2"));
+			Assert.Contains(new[] { "BlueMtn6", "NightForest7", "BlueJungle8", "NorthOver9", "GreenWalk10" }, n => GameObject.Find(n) != null);
+		}
+
+		[Fact]
+		public void J21_TimeAttackCountsDownAndSurvivalKeepsTheBestTime()
+		{
+			var game = Game.Run("GreenDragon", "onTA");
+			game.Do("wait 30");
+			Assert.InRange(GreenDragon.TimeCounter, 32f, 34f);
+			game.Do("wait 34");
+			Assert.True(GreenDragon.GameOver1);
+			Assert.True(game.Script<Points>().GameOverPanelTA.activeSelf);
+
+			game = Game.Run("GreenDragon", "onSurvival", "Survival1Max", 2f);
+			game.Do("wait 8", "touch GreenDragon BossGBullet(Clone) hit", "wait 1");
+			Assert.True(GreenDragon.GameOver1);
+			Assert.InRange(PlayerPrefs.GetFloat("Survival1Max"), 5f, 7f);
+		}
 	}
 }

@@ -195,13 +195,13 @@ using Random = UnityEngine.Random;
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter2D(Collider2D other) {
 		
-				// Names are compared exactly, including the trailing dots, so renaming a character
-				// object in the scene stops it from triggering the portal.
-				if (other.gameObject.name == "GreenDragon." ||
-						other.gameObject.name == "BlueBob." ||
+				// Names are compared exactly, so renaming a character object in the scene stops it
+				// from triggering the portal.
+				if (other.gameObject.name == "GreenDragon" ||
+						other.gameObject.name == "BlueBob" ||
 						other.gameObject.name == "RedDragon" ||
-			other.gameObject.name == "Dino." ||
-			other.gameObject.name == "YG." ||
+			other.gameObject.name == "Dino" ||
+			other.gameObject.name == "YG" ||
 			other.gameObject.name == "Cyan") {  
 						Transition.SetActive (true);
 						AudioPortal.Play();

@@ -124,10 +124,17 @@ namespace UnityEngine
 			Resume(false);
 			foreach (var b in Behaviours()) if (b.started && Runs(b)) Call(b, "LateUpdate");
 			Resume(true);
-			foreach (var d in doomed.ToArray())
-				if (Time.time + 1e-4f >= d.Value) { doomed.Remove(d); Kill(d.Key); }
 			down.Clear();
 			up.Clear();
+			EndFrame();
+		}
+
+		/// <summary>The end of a frame: due destroys, then a scene load that was asked for. The start runs it
+		/// after what it delivers between frames too (clicks, contacts), as those happen within a frame.</summary>
+		public static void EndFrame()
+		{
+			foreach (var d in doomed.ToArray())
+				if (Time.time + 1e-4f >= d.Value) { doomed.Remove(d); Kill(d.Key); }
 			foreach (var op in asyncLoads.ToArray())
 				if (op.allowSceneActivation) { pendingLoad = op.scene; op.isDone = true; }
 			if (pendingLoad != null) Load(pendingLoad);
