@@ -50,6 +50,7 @@ namespace Example
 				c.AddComponent<Rigidbody2D>();
 				c.AddComponent<PolygonCollider2D>();
 				for (int i = 0; i < 5; i++) Set(c, i == 0 ? "bullet" : "bullet" + i, bullets[i]);
+				foreach (var face in new[] { "deadEyes", "deadMouth" }) Set(c, face, Inactive(Child(c, c.name + "." + face)));
 			}
 			int chosen = Mathf.Clamp(PlayerPrefs.GetInt("character"), 1, 6);
 			var cam = Obj("Main Camera", "MainCamera");
@@ -116,7 +117,9 @@ namespace Example
 			Obj("EntranceTrigger").AddComponent<BoxCollider2D>().isTrigger = true;
 			Obj("TopCollider", typeof(TopCollider)).AddComponent<BoxCollider2D>();
 			Inactive(Obj("PauseMenu", typeof(PausePanel)));
-			Inactive(Obj("LifeContinuePanel", typeof(LifeContinue)));
+			var offers = Inactive(Obj("LifeContinuePanel", typeof(LifeContinue)));
+			foreach (var block in new[] { "continueWatchBlock", "continueBuyBlock", "continueLife" })
+				Inactive(Child(offers, block));
 			Inactive(Obj("GameOverPanel", typeof(GameOverScreen)));
 			Inactive(Obj("GameOverPanelTA", typeof(GameOverScreenTA)));
 			Inactive(Obj("GameOverPanelS", typeof(GameOverScreenS)));
@@ -125,6 +128,7 @@ namespace Example
 				Obj(t.Name, t);
 			foreach (var t in new[] { typeof(SimpleParallax), typeof(SpeedParallax1), typeof(MoveGround) })
 				Obj(t.Name, t).AddComponent<Renderer>();
+			Set(GameObject.Find("SimpleParallax"), "offset", 2f);
 			Set(GameObject.Find("MoveGround"), "GD", characters[0].GetComponent<Rigidbody2D>());
 			Obj("Car", typeof(Car)).AddComponent<Rigidbody2D>().gravityScale = 0;
 			Fill();

@@ -14,7 +14,7 @@ namespace Example
 	public class Session
 	{
 		readonly TextWriter output;
-		string sceneName;
+		int loads;
 
 		public Session(TextWriter output, string firstScene)
 		{
@@ -24,7 +24,7 @@ namespace Example
 			PlayerPrefs.Reload();
 			SplashScreen.isFinished = false;
 			Engine.Load(firstScene);
-			sceneName = firstScene;
+			loads = Engine.loads;
 		}
 
 		/// <summary>Runs one command; false once the game has quit.</summary>
@@ -57,10 +57,10 @@ namespace Example
 				case "quit": Application.Quit(); break;
 				default: output.WriteLine("unknown command: " + words[0]); break;
 			}
-			if (Application.loadedLevelName != sceneName)
+			if (Engine.loads != loads)
 			{
-				sceneName = Application.loadedLevelName;
-				output.WriteLine("scene: " + sceneName);
+				loads = Engine.loads;
+				output.WriteLine("scene: " + Application.loadedLevelName);
 			}
 			return !Engine.quit;
 		}

@@ -29,8 +29,8 @@ namespace UnityEngine
 		internal static readonly List<AsyncOperation> asyncLoads = new List<AsyncOperation>();
 		static float fixedAccum;
 		public static int frame;
-		/// <summary>Frames run since the loaded scene was built.</summary>
-		public static int sceneFrames;
+		/// <summary>Frames run since the loaded scene was built, and scenes loaded so far.</summary>
+		public static int sceneFrames, loads;
 		public static bool quit;
 		/// <summary>Exceptions the scripts threw; each is printed and the frame goes on.</summary>
 		public static readonly List<Exception> Errors = new List<Exception>();
@@ -51,6 +51,7 @@ namespace UnityEngine
 			asyncLoads.Clear();
 			pendingLoad = null;
 			sceneFrames = 0;
+			loads++;
 			scene = new Scene(sceneName);
 			building = scene;
 			Action builder;
@@ -336,7 +337,7 @@ namespace UnityEngine
 
 		static bool Serialized(FieldInfo f)
 		{
-			if (f.Attributes.HasFlag(FieldAttributes.NotSerialized) || f.IsInitOnly) return false;
+			if (f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly) return false;
 			return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
 		}
 
