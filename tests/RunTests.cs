@@ -28,19 +28,13 @@ namespace Tests
 		[Fact]
 		public void J12_CrossingALevelThresholdSavesTheLevelAndPaysTheBonus()
 		{
-			var game = Game.Run("GreenDragon", "onClassic", "TotalDistance1", 99.9f);
-			game.Do("press d", "wait 2");
-			Assert.Equal(1, PlayerPrefs.GetInt("gdLevel"));
-			Assert.Equal(100, Points.Score);
-		}
-
-		[Fact]
-		public void BlueBobsLevelUpPaysItsBonusToo()
-		{
-			var game = Game.Run("BlueBob", "onClassic", "TotalDistance2", 99.9f);
-			game.Do("press d", "wait 2");
-			Assert.Equal(1, PlayerPrefs.GetInt("bbLevel"));
-			Assert.Equal(100, Points.Score);
+			foreach (var c in new[] { new[] { "GreenDragon", "1", "gdLevel" }, new[] { "BlueBob", "2", "bbLevel" } })
+			{
+				var game = Game.Run(c[0], "onClassic", "TotalDistance" + c[1], 99.9f);
+				game.Do("press d", "wait 2");
+				Assert.Equal(1, PlayerPrefs.GetInt(c[2]));
+				Assert.Equal(100, Points.Score);
+			}
 		}
 
 		[Fact]
