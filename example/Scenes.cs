@@ -76,7 +76,7 @@ namespace Example
 					for (var t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
 						foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 						{
-							if (f.IsDefined(typeof(NonSerializedAttribute), false) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
+							if (f.IsDefined(typeof(NonSerializedAttribute), false) || !f.IsPublic) continue;
 							var v = f.GetValue(c);
 							if (v != null && !(v is UnityEngine.Object && (UnityEngine.Object)v == null)) continue;
 							var filled = Blank(f.FieldType, t.Name + "." + f.Name, f.Name, real, real.Contains(g) ? null : g.transform);

@@ -13,7 +13,6 @@ namespace UnityEngine
 		public static float deltaTime = Engine.FrameTime;
 		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1;
-		public static int frameCount { get { return Engine.frame; } }
 	}
 
 	public enum KeyCode { None, Space, A, D, Q, S, W }
@@ -63,8 +62,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { Values[key] = value; }
 		public static void SetFloat(string key, float value) { Values[key] = value; }
 		public static void SetString(string key, string value) { Values[key] = value; }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteAll() { Values.Clear(); }
 
 		public static void Save()
 		{
@@ -100,8 +97,6 @@ namespace UnityEngine
 	{
 		internal string scene;
 		public bool allowSceneActivation = true;
-		public bool isDone;
-		public float progress { get { return isDone ? 1f : 0.9f; } }
 	}
 
 	public static class SplashScreen

@@ -137,7 +137,7 @@ namespace UnityEngine
 			foreach (var d in doomed.ToArray())
 				if (Time.time + 1e-4f >= d.Value) { doomed.Remove(d); Kill(d.Key); }
 			foreach (var op in asyncLoads.ToArray())
-				if (op.allowSceneActivation) { pendingLoad = op.scene; op.isDone = true; }
+				if (op.allowSceneActivation) { pendingLoad = op.scene; asyncLoads.Remove(op); }
 			if (pendingLoad != null) Load(pendingLoad);
 		}
 
@@ -250,14 +250,6 @@ namespace UnityEngine
 		{
 			invokes.Add(new Pending { owner = owner, method = method, due = Time.time + time, repeat = repeat });
 		}
-		internal static void CancelInvoke(MonoBehaviour owner, string method)
-		{
-			invokes.RemoveAll(c => c.owner == owner && (method == null || c.method == method));
-		}
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return invokes.Exists(c => c.owner == owner && c.method == method);
-		}
 
 		internal static void Destroy(Object obj, float t)
 		{
@@ -301,7 +293,7 @@ namespace UnityEngine
 
 		static GameObject Copy(GameObject src, Dictionary<Object, Object> map)
 		{
-			var g = new GameObject(src.name) { tag = src.tag, layer = src.layer };
+			var g = new GameObject(src.name) { tag = src.tag };
 			if (g.scene == null) { g.scene = scene; scene.objects.Add(g); }
 			g.activeSelfField = src.activeSelfField;
 			map[src] = g;
@@ -338,7 +330,7 @@ namespace UnityEngine
 		static bool Serialized(FieldInfo f)
 		{
 			if (f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly) return false;
-			return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+			return f.IsPublic;
 		}
 
 		static object Remap(object value, Dictionary<Object, Object> map)

@@ -47,10 +47,8 @@ namespace UnityEngine
 		public readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		/// <summary>The state the animator is in; with no controller here it stays as set.</summary>
 		public string state = "";
-		public float speed = 1;
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && v is bool && (bool)v; }
-		public void SetFloat(string name, float value) { parameters[name] = value; }
 		public void SetTrigger(string name) { parameters[name] = "trigger"; }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo { name = state }; }
 	}
@@ -66,7 +64,6 @@ namespace UnityEngine
 	public sealed class Material : Object
 	{
 		public Vector2 mainTextureOffset;
-		public Color color = Color.white;
 	}
 
 	public class Renderer : Component
@@ -85,7 +82,6 @@ namespace UnityEngine
 	public sealed class TextMesh : Component
 	{
 		public string text = "";
-		public Color color = Color.white;
 	}
 
 	public sealed class ParticleSystem : Component

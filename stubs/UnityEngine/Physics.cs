@@ -19,26 +19,18 @@ namespace UnityEngine
 		}
 	}
 
-	public enum ForceMode2D { Force, Impulse }
-
 	public sealed class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
 		public float mass = 1;
 		public float drag;
 		public float gravityScale = 1;
-		public bool isKinematic;
 		Vector2 force;
 
 		public void AddForce(Vector2 f) { force += f; }
-		public void AddForce(Vector2 f, ForceMode2D mode)
-		{
-			if (mode == ForceMode2D.Impulse) velocity += f / mass; else force += f;
-		}
 
 		internal void Step(float dt)
 		{
-			if (isKinematic) { force = Vector2.zero; return; }
 			velocity += (Physics2D.gravity * gravityScale + force / mass) * dt;
 			velocity *= 1f / (1f + dt * drag);
 			force = Vector2.zero;
@@ -49,9 +41,8 @@ namespace UnityEngine
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger;
-		public Vector2 offset;
 	}
-	public sealed class BoxCollider2D : Collider2D { public Vector2 size = Vector2.one; }
+	public sealed class BoxCollider2D : Collider2D { public Vector2 size = new Vector2(1, 1); }
 	public sealed class CircleCollider2D : Collider2D { public float radius = 0.5f; }
 	public sealed class PolygonCollider2D : Collider2D { }
 
