@@ -69,25 +69,31 @@ namespace Example
 		public static void Fill()
 		{
 			var real = Engine.Live().ToList();
+			var named = new Dictionary<string, GameObject>();
+			foreach (var g in real) named.TryAdd(Key(g.name), g);
 			var owners = real.Concat(assets).ToList();
 			assets.Clear();
 			foreach (var g in owners)
+			{
+				var prefab = real.Contains(g) ? null : g.transform;
 				foreach (var c in g.GetComponents<MonoBehaviour>())
 					for (var t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-						foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
 						{
-							if (f.IsDefined(typeof(NonSerializedAttribute), false) || !f.IsPublic) continue;
+							if (f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
 							var v = f.GetValue(c);
 							if (v != null && !(v is UnityEngine.Object && (UnityEngine.Object)v == null)) continue;
-							var filled = Blank(f.FieldType, t.Name + "." + f.Name, f.Name, real, real.Contains(g) ? null : g.transform);
+							GameObject match;
+							named.TryGetValue(Key(f.Name), out match);
+							var filled = Blank(f.FieldType, t.Name + "." + f.Name, match, real, prefab);
 							if (filled != null) f.SetValue(c, filled);
 						}
+			}
 		}
 
 		/// <summary>A prefab's own placeholders go inside it, so that each copy gets its own.</summary>
-		static object Blank(Type type, string name, string field, List<GameObject> real, Transform prefab)
+		static object Blank(Type type, string name, GameObject match, List<GameObject> real, Transform prefab)
 		{
-			var match = real.FirstOrDefault(g => Key(g.name) == Key(field));
 			if (type == typeof(GameObject)) return match ?? Inside(new GameObject(name), prefab);
 			if (typeof(MonoBehaviour).IsAssignableFrom(type))
 				return real.Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
