@@ -146,7 +146,9 @@ namespace Example
 				c.AddComponent<AudioSource>();
 				Set(level, "character" + i, c);
 			}
-			Obj("Enemy", typeof(EnemyLite));
+			Obj("Enemy(Clone)", typeof(EnemyLite));
+			Inactive(Obj("PauseScreen"));
+			Inactive(Obj("GameOverScreen"));
 			Obj("BrownBat", typeof(BrownBatLite));
 			Obj("BlackBat", typeof(BlackBatLite));
 			Obj("PerksLite", typeof(PerksLite));

@@ -13,9 +13,12 @@ namespace Example
 			Obj("StatList");
 			Inactive(Obj("SkinList"));
 			var panels = Obj("Panels");
-			Obj("CharacterSelect", typeof(CharacterSelect)).transform.parent = panels.transform;
-			Obj("Start", typeof(Start)).transform.parent = panels.transform;
-			Obj("Upgrade", typeof(Upgrade)).transform.parent = panels.transform;
+			var strip = new[] { Obj("Start", typeof(Start)), Obj("CharacterSelect", typeof(CharacterSelect)), Obj("Upgrade", typeof(Upgrade)) };
+			foreach (var panel in strip)
+			{
+				panel.transform.parent = panels.transform;
+				foreach (var p in strip) Set(p, new[] { "one", "two", "three" }[Array.IndexOf(strip, panel)], panel);
+			}
 			foreach (var t in new[] {
 				typeof(SplashHide), typeof(Menu1), typeof(CharacterInfo), typeof(Player), typeof(PlayerUpgradeAnim),
 				typeof(GdSkinsMenu), typeof(BbSkinsMenu), typeof(RdSkinsMenu), typeof(DnSkinsMenu), typeof(YgSkinsMenu), typeof(CySkinsMenu),

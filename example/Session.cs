@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -47,7 +48,8 @@ namespace Example
 					foreach (var kv in PlayerPrefs.All().OrderBy(kv => kv.Key, StringComparer.Ordinal))
 						output.WriteLine(kv.Key + " = " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture));
 					break;
-				case "type": Type(arg, rest); Engine.EndFrame(); break;
+				case "type": ((InputField)Field(arg)).text = rest; Engine.EndFrame(); break;
+				case "drag": Drag(arg, float.Parse(rest, CultureInfo.InvariantCulture)); break;
 				case "add":
 					var g = new GameObject(arg);
 					g.AddComponent(Script(arg));
@@ -94,10 +96,14 @@ namespace Example
 			var c = Holder(target.Substring(0, dot));
 			var m = c.GetType().GetMethod(target.Substring(dot + 1), BindingFlags.Public | BindingFlags.Instance);
 			if (m == null) throw new ArgumentException("no public method " + target);
-			// A button that the script shows and hides itself (onBuy: buyButton) can't be pressed while hidden.
+			// A button that the script shows and hides itself (onBuy: buyButton), or that sits on an object a script
+			// shows and hides (ShownBy), can't be pressed while hidden.
 			var name = m.Name.StartsWith("on") ? m.Name.Substring(2) : m.Name;
 			var button = c.GetType().GetField(char.ToLowerInvariant(name[0]) + name.Substring(1) + "Button");
-			if (button != null && button.GetValue(c) is GameObject && !((GameObject)button.GetValue(c)).activeInHierarchy)
+			string shownBy;
+			var shown = button != null ? button.GetValue(c)
+				: ShownBy.TryGetValue(target, out shownBy) || ShownBy.TryGetValue(m.Name, out shownBy) ? Field(shownBy) : null;
+			if (shown is GameObject && !((GameObject)shown).activeInHierarchy)
 			{
 				output.WriteLine("hidden: " + target);
 				return;
@@ -118,12 +124,37 @@ namespace Example
 			Engine.Touch(self, other, words.Length > 1 ? words[1] : "enter");
 		}
 
-		void Type(string target, string text)
+		/// <summary>The object that holds each button, where it is not the method's own xxxButton field; BuyLife is
+		/// every character's.</summary>
+		static readonly Dictionary<string, string> ShownBy = new Dictionary<string, string> {
+			{ "Menu1.onBuyCharacter", "Menu1.buyButton" },
+			{ "PerkUpgrade.onPerk1", "PerkUpgrade.Perk1SP" },
+			{ "PerkUpgrade.onPerk2", "PerkUpgrade.Perk2SP" },
+			{ "PerkUpgrade.onPerk3", "PerkUpgrade.Perk3SP" },
+			{ "PerkUpgrade.onPerk4", "PerkUpgrade.Perk4SP" },
+			{ "PerkUpgrade.onPerk5", "PerkUpgrade.Perk5SP" },
+			{ "BuyLife", "LifeContinue.continueBuyBlock" },
+			{ "LifeContinue.ShowAdContinue", "LifeContinue.continueWatchBlock" },
+			{ "LifeContinue.ShowAdDouble", "LifeContinue.DoubleUpBlock" } };
+
+		static object Field(string target)
 		{
 			int dot = target.LastIndexOf('.');
 			var c = Holder(target.Substring(0, dot));
-			var f = c.GetType().GetField(target.Substring(dot + 1));
-			((InputField)f.GetValue(c)).text = text;
+			return c.GetType().GetField(target.Substring(dot + 1)).GetValue(c);
+		}
+
+		/// <summary>A finger on the object named NAME: mouse0 held while it moves by dx over five frames.</summary>
+		static void Drag(string name, float dx)
+		{
+			var dragged = GameObject.Find(name);
+			Engine.Press("mouse0");
+			for (int i = 0; i < 5; i++)
+			{
+				dragged.transform.position += new Vector3(dx / 5, 0, 0);
+				Engine.Frame();
+			}
+			Engine.Release("mouse0");
 		}
 
 		void Show()

@@ -33,7 +33,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J3_BuyingDinoTakesItsPriceAndTooFewCoinsBuyNothing()
+		public void J3_BuyingDinoTakesItsPriceAndTooFewCoinsOrALockedOneBuyNothing()
 		{
 			var game = new Game("Menu", "TotalScore", 20000, "PlayerLevel", 3);
 			game.Do("wait 0.02", "click Menu1.onRight", "click Menu1.onRight", "click Menu1.onRight", "wait 1", "click Menu1.onBuyCharacter");
@@ -44,6 +44,10 @@ namespace Tests
 			game.Do("wait 0.02", "click Menu1.onRight", "click Menu1.onRight", "click Menu1.onRight", "wait 1", "click Menu1.onBuyCharacter");
 			Assert.Equal(100, PlayerPrefs.GetInt("TotalScore"));
 			Assert.Equal(0, PlayerPrefs.GetInt("Char4Purchased"));
+
+			game = new Game("Menu", "TotalScore", 30000, "PlayerLevel", 0);
+			Assert.Contains("hidden: Menu1.onBuyCharacter", game.Do("click Menu1.onRight", "wait 0.1", "click Menu1.onBuyCharacter"));
+			Assert.Equal(30000, PlayerPrefs.GetInt("TotalScore"));
 		}
 
 		[Fact]
@@ -115,7 +119,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J8_TheCameraSlidesToTheChosenStopAndPanelsSwap()
+		public void J8_TheCameraSlidesToTheChosenStopPanelsSwapAndADraggedPanelPullsAnother()
 		{
 			var game = new Game("Menu", "character", 1);
 			var camera = GameObject.FindWithTag("MainCamera").transform;
@@ -128,6 +132,9 @@ namespace Tests
 			game.Do("click Menu3.onColors");
 			Assert.False(game.Script<Menu3>().StatList.activeSelf);
 			Assert.True(game.Script<Menu3>().SkinList.activeSelf);
+
+			game.Do("drag Start 5");
+			Assert.Equal(5f, GameObject.Find("CharacterSelect").transform.position.x);
 		}
 
 		[Fact]

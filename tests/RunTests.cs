@@ -85,7 +85,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J16_TheBossHoldsShootsAndDiesToBullets()
+		public void J16_TheBossHoldsShootsAndDiesToBulletsAndTheNextLevelsBossComesAhead()
 		{
 			var game = Game.Run("GreenDragon", "onClassic");
 			game.Do("wait 2");
@@ -104,6 +104,10 @@ namespace Tests
 			game.Do("wait 0.1");
 			Assert.NotNull(GameObject.Find("BossGDie.BossGExplode(Clone)"));
 			Assert.Equal(40f, Points.PlayerScore);
+
+			// The next level's boss is placed ahead of the player, wherever the portal is passed.
+			game.Do("press d", "wait 4", "touch Portal GreenDragon", "wait 2.1");
+			Assert.True(GameObject.Find("BossP(Clone)").transform.position.x > Player.transform.position.x + 15);
 		}
 
 		[Fact]

@@ -37,8 +37,8 @@ void Start()
     {
         float playerX = transform.position.x;
         float removeEnemysX = playerX - 10;float addEnemysX = playerX;
-        // An empty list measures from world x = 0, not the player.
-        float farhestEnemysX = 0;
+        // An empty list measures from the player's side of the window.
+        float farhestEnemysX = removeEnemysX;
 
         List<GameObject> enemysToRemove = new List<GameObject>();
 

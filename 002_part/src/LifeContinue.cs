@@ -148,7 +148,7 @@ public class LifeContinue : MonoBehaviour
                 Double = true;
                 // Doubling adds the run score once more to the total and saves it; LuckyNumber is
                 // set to 4 so the offer is not repeated.
-                TPG += PG;
+                TPG = Points.TotalScore + PG;
                 PlayerPrefs.SetInt("TotalScore", TPG);
                 PlayerPrefs.Save();
                 DoubleUpBlock.SetActive(false);
