@@ -42,8 +42,11 @@ namespace Example
 				Obj("Dino", "Player", typeof(Dino), typeof(DnSkins)),
 				Obj("YG", "Player", typeof(YG), typeof(YgSkins)),
 				Obj("Cyan", "Player", typeof(Cyan), typeof(CySkins)) };
+			var own = new[] { "gdGameObject", "bbGameObject", "rdGameObject", "dnGameObject", "ygGameObject", "cyGameObject" };
 			foreach (var c in characters)
 			{
+				c.transform.position = new Vector3(-5, 10, 98);
+				Set(c, own[Array.IndexOf(characters, c)], c);
 				c.AddComponent<Points>();
 				c.AddComponent<Perks>();
 				c.AddComponent<PerksAnim>();
@@ -81,7 +84,7 @@ namespace Example
 			var dieTypes = new[] { typeof(BossGDie), typeof(BossPDie), typeof(BossBDie), typeof(BossRDie) };
 			var genTypes = new[] { typeof(BossGGen), typeof(BossPGen), typeof(BossBGen), typeof(BossRGen) };
 			var levelTypes = new[] { typeof(ModesGameC1), typeof(ModesGameC2), typeof(ModesGameC3), typeof(ModesGameC4) };
-			var contentTypes = new[] { typeof(PerkGen), typeof(BC2), typeof(BC3), typeof(BC4) };
+			var contentTypes = new[] { typeof(BC2), typeof(BC2), typeof(BC3), typeof(BC4) };
 			for (int i = 0; i < 4; i++)
 			{
 				var boss = Prefab(bosses[i], bossTypes[i]);
@@ -93,8 +96,11 @@ namespace Example
 				var level = Obj("Level" + (i + 1), levelTypes[i], genTypes[i], contentTypes[i]);
 				level.transform.parent = cam.transform;
 				level.transform.localPosition = new Vector3(10, 0, 0);
+				// Level 1's bombs and coins come from the content generators' body, which no mode turns off;
+				// PerkGen, which Time Attack turns off, places the "?" pickups.
+				if (i == 0) level.AddComponent<PerkGen>().availableEnemys = new[] { perk };
 				genTypes[i].GetField("availableEnemys").SetValue(level.GetComponent(genTypes[i]), new[] { boss });
-				((BossGGen)level.GetComponent(contentTypes[i])).availableEnemys = new[] { chunk, perk };
+				((BossGGen)level.GetComponent(contentTypes[i])).availableEnemys = i == 0 ? new[] { chunk } : new[] { chunk, perk };
 			}
 
 			var maps = new[] { "Desert1", "RedMt2", "WaterCave3", "AsianRuins4", "Darkcave5", "BlueMtn6", "NightForest7", "BlueJungle8",
@@ -120,6 +126,7 @@ namespace Example
 			var offers = Inactive(Obj("LifeContinuePanel", typeof(LifeContinue)));
 			foreach (var block in new[] { "continueWatchBlock", "continueBuyBlock", "continueLife" })
 				Inactive(Child(offers, block));
+			Inactive(Obj("DoubleUpBlock"));
 			Inactive(Obj("GameOverPanel", typeof(GameOverScreen)));
 			Inactive(Obj("GameOverPanelTA", typeof(GameOverScreenTA)));
 			Inactive(Obj("GameOverPanelS", typeof(GameOverScreenS)));
@@ -129,6 +136,7 @@ namespace Example
 			foreach (var t in new[] { typeof(SimpleParallax), typeof(SpeedParallax1), typeof(MoveGround) })
 				Obj(t.Name, t).AddComponent<Renderer>();
 			Set(GameObject.Find("SimpleParallax"), "offset", 2f);
+			Set(GameObject.Find("Sparkle"), "ql", Inactive(Obj("Sparkle.ql")));
 			Set(GameObject.Find("MoveGround"), "GD", characters[0].GetComponent<Rigidbody2D>());
 			Obj("Car", typeof(Car)).AddComponent<Rigidbody2D>().gravityScale = 0;
 			Fill();

@@ -46,6 +46,7 @@ namespace Tests
 			Assert.True(GreenDragon.GameOver1);
 			Assert.False(life.gameObject.activeSelf);
 			Assert.True(game.Script<GreenDragon>().deadEyes.activeSelf);
+			Assert.InRange(game.Script<GreenDragon>().transform.position.y, 10f, 15f);
 			Assert.Equal(1, PlayerPrefs.GetInt("PlayerLevel"));
 			Assert.Equal(100 + 1 + 500, PlayerPrefs.GetInt("TotalScore"));
 			Assert.Equal(9.5f + Points.PlayerScore, PlayerPrefs.GetFloat("TotalPlayerScore"));
@@ -56,16 +57,17 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J23_UnderFiveHundredCoinsNoContinueIsForSale()
+		public void J23_UnderFiveHundredCoinsNoContinueIsForSaleAndADoubleAdPaysTheRunsCoinsAgain()
 		{
 			var game = Game.Run("GreenDragon", "onClassic", "TotalScore", 400);
-			game.Do("wait 2.5");
+			game.Do("touch GreenDragon Coin", "wait 2.5", "seed 17");
 			for (int i = 0; i < 5; i++) game.Do("touch GreenDragon BossGBullet(Clone) hit");
 			game.Do("wait 0.2");
-			Assert.False(game.Script<LifeContinue>().continueBuyBlock.activeSelf);
-			game.Do("wait 4");
+			Assert.Contains("hidden: GreenDragon.BuyLife", game.Do("click GreenDragon.BuyLife"));
 			Assert.True(GreenDragon.GameOver1);
-			Assert.Equal(400, PlayerPrefs.GetInt("TotalScore"));
+			Assert.Equal(401, PlayerPrefs.GetInt("TotalScore"));
+			game.Do("click LifeContinue.ShowAdDouble");
+			Assert.Equal(402, PlayerPrefs.GetInt("TotalScore"));
 		}
 
 		[Fact]
@@ -85,6 +87,9 @@ namespace Tests
 			var litter = game.Script<CleanUp>().gameObject;
 			game.Do("wait 5");
 			Assert.True(litter == null);
+
+			game.Do("touch Sparkle GreenDragon");
+			Assert.True(game.Script<Sparkle>().ql.activeSelf);
 
 			game.Do("touch Car Vehicle");
 			Assert.True(Car.CarMode);

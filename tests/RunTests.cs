@@ -14,6 +14,7 @@ namespace Tests
 			var game = Game.Run("RedDragon", "onClassic", "Char3Purchased", 1);
 			Assert.Equal("RedDragon", Player.name);
 			Assert.Null(GameObject.Find("GreenDragon"));
+			Assert.InRange(RedDragon.Distance3, 0f, 1f);
 			var body = Player.GetComponent<Rigidbody2D>();
 			game.Do("wait 1", "press q", "wait 2");
 			Assert.True(body.velocity.y > 0);
@@ -189,14 +190,18 @@ namespace Tests
 		public void J21_TimeAttackCountsDownAndSurvivalKeepsTheBestTime()
 		{
 			var game = Game.Run("GreenDragon", "onTA");
-			game.Do("wait 30");
+			game.Do("press space", "wait 3", "touch BombR bullet(Clone) hit", "release space", "wait 27");
 			Assert.InRange(GreenDragon.TimeCounter, 32f, 34f);
 			game.Do("wait 34");
 			Assert.True(GreenDragon.GameOver1);
 			Assert.True(game.Script<Points>().GameOverPanelTA.activeSelf);
+			Assert.Equal(Points.PlayerScore, PlayerPrefs.GetFloat("HighScore"));
+			Assert.True(Points.PlayerScore > 0);
 
 			game = Game.Run("GreenDragon", "onSurvival", "Survival1Max", 2f);
-			game.Do("wait 8", "touch GreenDragon BossGBullet(Clone) hit", "wait 1");
+			game.Do("wait 8");
+			foreach (var bomb in new[] { "BombR", "BombG", "BombP" }) game.Do("touch " + bomb + " GreenDragon hit");
+			game.Do("wait 1");
 			Assert.True(GreenDragon.GameOver1);
 			Assert.InRange(PlayerPrefs.GetFloat("Survival1Max"), 5f, 7f);
 		}
