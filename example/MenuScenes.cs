@@ -17,7 +17,9 @@ namespace Example
 			foreach (var panel in strip)
 			{
 				panel.transform.parent = panels.transform;
-				foreach (var p in strip) Set(p, new[] { "one", "two", "three" }[Array.IndexOf(strip, panel)], panel);
+				Set(panel, "one", strip[0]);
+				Set(panel, "two", strip[1]);
+				Set(panel, "three", strip[2]);
 			}
 			foreach (var t in new[] {
 				typeof(SplashHide), typeof(Menu1), typeof(CharacterInfo), typeof(Player), typeof(PlayerUpgradeAnim),
