@@ -156,7 +156,8 @@ namespace Tests
 		public void J10_PlaySavesTheChosenStatsAndOpensDesert1()
 		{
 			var game = new Game("Menu", "MaxDistance1", 120f);
-			Assert.Equal("120M", game.Do("wait 0.1") == "" ? game.Script<Level>().maxDistance1UI.text : "");
+			Assert.Equal("", game.Do("wait 0.1"));
+			Assert.Equal("120M", game.Script<Level>().maxDistance1UI.text);
 			var output = game.Do("click Menu1.selectChar", "click Modes.onClassic", "click Level.onPlay", "wait 1");
 			Assert.Contains("scene: Desert1", output);
 			Assert.Equal(2.5f, PlayerPrefs.GetFloat("health1Stat0"));

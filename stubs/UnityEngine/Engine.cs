@@ -43,13 +43,7 @@ namespace UnityEngine
 		/// <summary>Ends the loaded scene and builds the named one, then wakes its active objects.</summary>
 		public static void Load(string sceneName)
 		{
-			if (scene != null)
-				foreach (var g in scene.objects.ToArray()) Kill(g);
-			coroutines.Clear();
-			invokes.Clear();
-			doomed.Clear();
-			asyncLoads.Clear();
-			pendingLoad = null;
+			EndScene();
 			sceneFrames = 0;
 			loads++;
 			scene = new Scene(sceneName);
@@ -64,14 +58,21 @@ namespace UnityEngine
 		/// <summary>Forgets the scene, clock, keys and errors, for a fresh start.</summary>
 		public static void Reset()
 		{
-			if (scene != null)
-				foreach (var g in scene.objects.ToArray()) Kill(g);
+			EndScene();
 			scene = null;
-			coroutines.Clear(); invokes.Clear(); doomed.Clear(); asyncLoads.Clear();
 			held.Clear(); down.Clear(); up.Clear();
-			pendingLoad = null; quit = false; frame = 0; fixedAccum = 0; Errors.Clear();
+			quit = false; frame = 0; fixedAccum = 0; Errors.Clear();
 			Time.time = 0; Time.timeScale = 1; Time.fixedDeltaTime = 0.02f; Time.deltaTime = FrameTime;
 			AudioListener.volume = 1;
+		}
+
+		/// <summary>Destroys the loaded scene's objects and drops what was pending for it.</summary>
+		static void EndScene()
+		{
+			if (scene != null)
+				foreach (var g in scene.objects.ToArray()) Kill(g);
+			coroutines.Clear(); invokes.Clear(); doomed.Clear(); asyncLoads.Clear();
+			pendingLoad = null;
 		}
 
 		/// <summary>Takes an object out of the scene, as a prefab asset that only Instantiate copies.</summary>
@@ -294,7 +295,6 @@ namespace UnityEngine
 		static GameObject Copy(GameObject src, Dictionary<Object, Object> map)
 		{
 			var g = new GameObject(src.name) { tag = src.tag };
-			if (g.scene == null) { g.scene = scene; scene.objects.Add(g); }
 			g.activeSelfField = src.activeSelfField;
 			map[src] = g;
 			map[src.transform] = g.transform;
