@@ -143,13 +143,13 @@ namespace Example
 		}
 
 		/// <summary>The older runner: Level1A turns on the character saved in "currentCharacter"; the first
-		/// is "GreenDragon.", as BrownBatLite looks it up.</summary>
+		/// is "GreenDragon", as BrownBatLite looks it up.</summary>
 		static void Level1A()
 		{
 			var level = Obj("Level1A", typeof(Level1A));
 			for (int i = 1; i <= 3; i++)
 			{
-				var c = Inactive(Obj(i == 1 ? "GreenDragon." : "Character" + i, "Player", typeof(PointSystem), typeof(CharacterControls)));
+				var c = Inactive(Obj(i == 1 ? "GreenDragon" : "Character" + i, "Player", typeof(PointSystem), typeof(CharacterControls)));
 				c.AddComponent<Rigidbody2D>();
 				c.AddComponent<AudioSource>();
 				Set(level, "character" + i, c);

@@ -88,10 +88,21 @@ namespace Tests
 			game.Do("wait 5");
 			Assert.True(litter == null);
 
+			// The speed layer keeps the distance scrolled when the boss holds the dragon back.
+			var speedLayer = game.Script<SpeedParallax1>();
+			float scrolled = speedLayer.offset.x;
+			game.Do("wait 3");
+			Assert.True(BossG.stopChar);
+			Assert.True(speedLayer.offset.x > scrolled);
+
 			game.Do("touch Sparkle GreenDragon");
 			Assert.True(game.Script<Sparkle>().ql.activeSelf);
 
+			game.Do("touch Car Floor hit");
+			Assert.False(Car.CarMode);
 			game.Do("touch Car Vehicle");
+			Assert.True(Car.CarMode);
+			game.Do("touch Car Floor exit");
 			Assert.True(Car.CarMode);
 			game.Do("touch Car GreenDragon exit");
 			Assert.False(Car.CarMode);

@@ -77,6 +77,11 @@ namespace Tests
 			Assert.Equal("Unlocked at Lv. 1", game.Script<Upgrade1>().levelNeededUI.text);
 			Assert.Equal(0, PlayerPrefs.GetInt("currentArmor1"));
 			Assert.Equal(5000, PlayerPrefs.GetInt("TotalScore"));
+
+			// Dino's shop shows the speed that the carousel shows for Dino's wings.
+			game = new Game("Menu", "character", 4, "Char4Purchased", 1);
+			game.Do("wait 0.1");
+			Assert.Equal(game.Script<Menu1>().speedBar.fillAmount, game.Script<Upgrade4>().speedBar.fillAmount);
 		}
 
 		[Fact]
@@ -99,6 +104,7 @@ namespace Tests
 			game.Do("wait 0.1", "click PerkUpgrade.onPerk1", "click PerkUpgrade.onPerk2");
 			Assert.Equal(1, PlayerPrefs.GetInt("Perk1Level"));
 			Assert.Equal(20, PerkUpgrade.Perk1Time);
+			Assert.Equal(20, PlayerPrefs.GetInt("Perk1Time"));
 			Assert.Equal(500, PlayerPrefs.GetInt("TotalScore"));
 			Assert.Equal(0, PlayerPrefs.GetInt("Perk2Level"));
 			var panel = game.Script<PerkUpgrade>().pt;
@@ -135,6 +141,8 @@ namespace Tests
 
 			game.Do("drag Start 5");
 			Assert.Equal(5f, GameObject.Find("CharacterSelect").transform.position.x);
+			game.Do("wait 0.1", "drag CharacterSelect -10");
+			Assert.Equal(-5f, GameObject.Find("Start").transform.position.x);
 		}
 
 		[Fact]

@@ -26,7 +26,7 @@ namespace Tests
 		{
 			var game = new Game("Level1A", "currentCharacter", 1, "MaxDistance", 1f);
 			game.Do("wait 1");
-			Assert.NotNull(GameObject.Find("GreenDragon."));
+			Assert.NotNull(GameObject.Find("GreenDragon"));
 			Assert.InRange(Level1A.timer, 0.9f, 1.1f);
 			var enemy = GameObject.Find("Enemy(Clone)");
 			float x = enemy.transform.position.x;
@@ -43,6 +43,12 @@ namespace Tests
 			Assert.False(game.Script<Level1A>().pauseButton.activeSelf);
 			Assert.True(PlayerPrefs.GetFloat("MaxDistance") > 1f);
 			Assert.Equal(1, PlayerPrefs.GetInt("TotalScore"));
+			game.Do("touch PointSystem Enemy(Clone) hit", "wait 0.1");
+			Assert.Equal(1, PlayerPrefs.GetInt("TotalScore"));
+
+			var bat = game.Script<BrownBatLite>().gameObject;
+			game.Do("touch BrownBatLite GreenDragon hit", "wait 0.1");
+			Assert.True(bat == null);
 		}
 
 		[Fact]
@@ -53,10 +59,11 @@ namespace Tests
 			var converter = game.Script<NewBehaviourScript>();
 			Assert.Equal("212", converter.outputUI.text);
 			game.Do("click NewBehaviourScript.onFar", "wait 0.1");
-			Assert.Equal("37", converter.outputUI.text);
+			Assert.Equal("37.77778", converter.outputUI.text);
 			int errors = Engine.Errors.Count;
-			game.Do("type NewBehaviourScript.myinputfield ", "wait 0.1");
-			Assert.True(Engine.Errors.Count > errors);
+			game.Do("type NewBehaviourScript.myinputfield -", "wait 0.1");
+			Assert.Equal(errors, Engine.Errors.Count);
+			Assert.Equal("37.77778", converter.outputUI.text);
 			game.Do("type NewBehaviourScript.myinputfield 212", "wait 0.1");
 			Assert.Equal("100", converter.outputUI.text);
 		}

@@ -36,6 +36,16 @@ namespace Tests
 				Assert.Equal(1, PlayerPrefs.GetInt(c[2]));
 				Assert.Equal(100, Points.Score);
 			}
+
+			// A run with a level-up adds its distance to the lifetime total once.
+			var run = Game.Run("GreenDragon", "onSurvival", "TotalDistance1", 95f);
+			run.Do("press d", "wait 4");
+			Assert.Equal(1, PlayerPrefs.GetInt("gdLevel"));
+			float levelUp = GreenDragon.Distance1;
+			foreach (var bomb in new[] { "BombR", "BombG", "BombP" }) run.Do("touch " + bomb + " GreenDragon hit");
+			run.Do("wait 0.1");
+			Assert.True(GreenDragon.GameOver1);
+			Assert.InRange(PlayerPrefs.GetFloat("TotalDistance1") - 95f, levelUp - 0.01f, GreenDragon.Distance1 + 0.01f);
 		}
 
 		[Fact]
@@ -171,6 +181,10 @@ namespace Tests
 			game.Do("wait 2");
 			Assert.False(Invincible.AfterBurn);
 			Assert.Equal(0, PlayerPrefs.GetInt("hasExtraBoost"));
+
+			// Outside Classic the meter doesn't run, so the extra boost is kept for a Classic run.
+			Game.Run("GreenDragon", "onTA", "hasExtraBoost", 1);
+			Assert.Equal(1, PlayerPrefs.GetInt("hasExtraBoost"));
 		}
 
 		[Fact]
@@ -184,6 +198,14 @@ namespace Tests
 			Assert.Null(GameObject.Find("Level1"));
 			Assert.NotNull(GameObject.Find("Level2"));
 			Assert.Contains(new[] { "BlueMtn6", "NightForest7", "BlueJungle8", "NorthOver9", "GreenWalk10" }, n => GameObject.Find(n) != null);
+
+			// A Time Attack run that starts on a level 2 map leaves it for the one level 2 draws.
+			game = new Game("Menu", "character", 1);
+			game.Do("seed 4", "click Modes.onTA", "click Level.onPlay", "wait 1");
+			Assert.NotNull(GameObject.Find("BlueJungle8"));
+			game.Do("touch Portal GreenDragon", "touch Portal GreenDragon");
+			Assert.Null(GameObject.Find("BlueJungle8"));
+			Assert.NotNull(GameObject.Find("NightForest7"));
 		}
 
 		[Fact]

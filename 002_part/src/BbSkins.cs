@@ -14,6 +14,8 @@ public class BbSkins : MonoBehaviour {
 	public SpriteRenderer Wings1a;
 	public SpriteRenderer Wings2a;
 	public SpriteRenderer EyeShadow;
+	private SpriteRenderer[] parts;
+	private Color[] authored;
 
 	public AnimationClip bbWings1;
 	public AnimationClip bbWings2;
@@ -74,6 +76,9 @@ public class BbSkins : MonoBehaviour {
 		// Set before any skin method runs, because every channel is divided by it. For example,
 		// 147 / 255 ≈ 0.576.
 		TFF = 255.0f;
+		// Skin 0 paints nothing, so the scene's own colours are kept to come back after a white period.
+		parts = new SpriteRenderer[] { Body, BottomShade, TopShade, Wings1a, Wings2a, AntlersIn, EyeShadow };
+		authored = System.Array.ConvertAll(parts, p => p.color);
 		if (Skin == 1) {
 			bbSkin1();
 		}
@@ -118,9 +123,14 @@ public class BbSkins : MonoBehaviour {
 		if (!(Perks.ghost) && !(BlueBob.GameOver2)){
 			// Re-arms whitening for the next ghost or game-over period.
 			canWhite = true;
-			// The skin methods close this latch themselves. A Skin value outside 1–8 leaves it
-			// open, but nothing is applied.
+			// The skin methods close this latch themselves, as does Skin 0 putting back the scene's
+			// colours. A Skin value outside 0–8 leaves it open, but nothing is applied.
 			if (canSkin == true) {
+				if (Skin == 0)
+				{
+					canSkin = false;
+					for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i];
+				}
 				if (Skin == 1) {
 					bbSkin1();
 				}

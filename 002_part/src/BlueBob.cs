@@ -973,10 +973,8 @@ public class BlueBob : MonoBehaviour
         bbLevelUp = false;
         PlayerPrefs.SetInt("bbLevel", bbLevel);
         PlayerPrefs.Save();
-        // Distance2 is not reset here, and GameOver adds Distance2 to TotalDistance2 again. A run
-        // with a level-up therefore adds its distance to the saved total more than once.
-        TotalDistance2 += Distance2;
-        PlayerPrefs.SetFloat("TotalDistance2", TotalDistance2);
+        // TDT2 is the saved total plus the run so far; TotalDistance2 gets the run once, at game over.
+        PlayerPrefs.SetFloat("TotalDistance2", TDT2);
         PlayerPrefs.Save();
         CharacterUpgradePanel.SetActive(true);
         bbUpIcon.SetActive(true);

@@ -36,8 +36,7 @@ public class BrownBatLite : MonoBehaviour {
 	}
 
 	void OnCollisionEnter2D (Collision2D other) {
-		// The name includes a trailing dot, so it matches only an object named exactly that.
-		if (other.gameObject.name == ("GreenDragon.")) {
+		if (other.gameObject.name == ("GreenDragon")) {
 			transform.position = new Vector3 (transform.position.x, 15, transform.position.z); 
 		}
 		

@@ -526,7 +526,7 @@ public class Cyan : MonoBehaviour
 			if (Car.CarMode == yes)
 				liftForce6 = 0;
 			if (Car.CarMode == false)
-				transform.parent = gameObject.transform;
+				transform.parent = null;
 		}
 
 		if (Perks.Health == yes)
@@ -856,10 +856,8 @@ public class Cyan : MonoBehaviour
 		Points.Score += levelUpBonus;
 		PlayerPrefs.SetInt ("cyLevel", cyLevel);
 		PlayerPrefs.Save ();
-		// This adds the whole run distance to the saved total, and GameOver adds Distance6 again,
-		// so a run with a level-up is counted more than once in TotalDistance6.
-		TotalDistance6 += Distance6;
-		PlayerPrefs.SetFloat ("TotalDistance6", TotalDistance6);
+		// TDT2 is the saved total plus the run so far; TotalDistance6 gets the run once, at game over.
+		PlayerPrefs.SetFloat ("TotalDistance6", TDT2);
 		PlayerPrefs.Save ();
 		CharacterUpgradePanel.SetActive (true);
 		cyUpIcon.SetActive (true);

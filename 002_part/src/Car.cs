@@ -49,16 +49,15 @@ public class Car : MonoBehaviour {
 	}
 
 	void OnCollisionEnter2D (Collision2D other) {
-		// FindGameObjectsWithTag returns an array, not null, so any collision sets CarMode to
-		// true.
-		if (GameObject.FindGameObjectsWithTag ("Player") != null)
+		// Only the player's own collision turns car mode on.
+		if (other.gameObject.tag == "Player")
 			CarMode = true;
 
 	}
 
 	void OnCollisionExit2D (Collision2D other) {
-		// For the same reason, any collision ending clears CarMode.
-		if (GameObject.FindGameObjectsWithTag ("Player") != null)
+		// Likewise only the player's collision ending clears CarMode.
+		if (other.gameObject.tag == "Player")
 			CarMode = false; 
 	
 	}

@@ -30,9 +30,9 @@ public class CharacterSelect: MonoBehaviour {
 		{
 			prevPos = this.transform.parent.transform.localPosition.x;	
 		}
-		// A new coroutine starts every frame; curPos is set one frame after its prevPos sample.
+		// A new coroutine starts every frame: prevPos is two's x now, curPos its x a frame ago.
 		StartCoroutine (curVelocity ());
-		velocity = curPos - prevPos;
+		velocity = prevPos - curPos;
 		
 		if(velocity >= 0) movingRight = true;
 		if(velocity <= 0) movingLeft = true;

@@ -12,6 +12,8 @@ public class CySkins : MonoBehaviour {
     public SpriteRenderer EyeShadow1;
     public SpriteRenderer EyeShadow2;
     public SpriteRenderer FrontHorns;
+    private SpriteRenderer[] parts;
+    private Color[] authored;
     public SpriteRenderer BackHorns;
     public Vector4 BodyColor;
     public Vector4 TummyColor;
@@ -40,6 +42,9 @@ public class CySkins : MonoBehaviour {
         // TFF must be set before any skin method runs, because each channel is divided by it; with
         // TFF at 0 the channels would become infinity or NaN.
         TFF = 255f;
+        // Skin 0 paints nothing, so the scene's own colours are kept to come back after a white period.
+        parts = new SpriteRenderer[] { Body, MouthShade, Wings1a, Wings2a, EyeShadow1, EyeShadow2, FrontHorns, BackHorns };
+        authored = System.Array.ConvertAll(parts, p => p.color);
         if (Skin == 1) cySkin1();
         if (Skin == 2) cySkin2();
         if (Skin == 3) cySkin3();
@@ -64,9 +69,10 @@ public class CySkins : MonoBehaviour {
         if (!Perks.ghost && !Cyan.GameOver6) {
             // Re-arms the white latch so the next ghost or game over whitens the sprites again.
             canWhite = true;
-            // A Skin of 0 or outside 1 to 8 matches no branch here, so the latch stays armed and
-            // the sprites keep whatever colour they already had.
+            // Skin 0 puts back the scene's colours. A Skin outside 0 to 8 matches no branch here,
+            // so the latch stays armed and the sprites keep whatever colour they already had.
             if (canSkin == isOn) {
+                if (Skin == 0) { canSkin = false; for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i]; }
                 if (Skin == 1) cySkin1();
                 if (Skin == 2) cySkin2();
                 if (Skin == 3) cySkin3();

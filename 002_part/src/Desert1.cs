@@ -186,6 +186,7 @@ public class Desert1 : MonoBehaviour {
 		// 100 m or more ahead.
 		if (DistanceToBest < 100 || DistanceToBest <= 0)
 		{
+			DTB.SetActive (false);
 		}
 		else
 		{

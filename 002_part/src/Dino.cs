@@ -973,8 +973,8 @@ public class Dino : MonoBehaviour {
 		PlayerPrefs.SetInt ("dnLevel", dnLevel);
 		PlayerPrefs.Save ();
 		
-		TotalDistance4 += Distance4;
-		PlayerPrefs.SetFloat("TotalDistance4", TotalDistance4);
+		// TDT2 is the saved total plus the run so far; TotalDistance4 gets the run once, at game over.
+		PlayerPrefs.SetFloat("TotalDistance4", TDT2);
 		PlayerPrefs.Save ();
 		
 		CharacterUpgradePanel.SetActive(true);

@@ -21,6 +21,8 @@ public class DnSkins : MonoBehaviour
 	public SpriteRenderer EyeShadow2;
 
 	public SpriteRenderer EyeShadow3;
+	private SpriteRenderer[] parts;
+	private Color[] authored;
 
 	public Vector4 BodyColor;
 
@@ -71,6 +73,9 @@ public class DnSkins : MonoBehaviour
 		// this value to reach Unity's 0–1 range, e.g. 43 / 255 ≈ 0.169. With TFF still 0 the
 		// divisions give infinity or NaN.
 		TFF = 255f;
+		// Skin 0 paints nothing, so the scene's own colours are kept to come back after a white period.
+		parts = new SpriteRenderer[] { Body, Tummy, Wings1a, Wings2a, EyeShadow1, EyeShadow2, EyeShadow3 };
+		authored = System.Array.ConvertAll(parts, p => p.color);
 		if (Skin == 1)
 		{
 			dnSkin1();
@@ -121,13 +126,17 @@ public class DnSkins : MonoBehaviour
 			}
 			canSkin = true;
 		}
-		// With no skin saved (Skin 0) no branch clears canSkin, so this block re-enters every
-		// frame but paints nothing.
+		// With no skin saved (Skin 0) the scene's own colours are put back once.
 		if (!Perks.ghost && !Dino.GameOver4)
 		{
 			canWhite = true;
 			if (canSkin == flag)
 			{
+				if (Skin == 0)
+				{
+					canSkin = false;
+					for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i];
+				}
 				if (Skin == 1)
 				{
 					dnSkin1();

@@ -12,6 +12,8 @@ public class GdSkins : MonoBehaviour  {
 	public SpriteRenderer Wings1a;
 	public SpriteRenderer Wings1b;
 	public SpriteRenderer Wings2;
+	private SpriteRenderer[] parts;
+	private Color[] authored;
 	public SpriteRenderer EyeShadow;
 
 	public AnimationClip gdWings1;
@@ -64,6 +66,9 @@ public class GdSkins : MonoBehaviour  {
 		// 201 / 255 is about 0.79. Every skin method reads it, so it must be set before any of
 		// them runs.
 		TFF = 255;
+		// Skin 0 paints nothing, so the scene's own colours are kept to come back after a white period.
+		parts = new SpriteRenderer[] { Body, Tummy, BottomShade1, BottomShade2, Wings1a, Wings1b, Wings2, EyeShadow };
+		authored = System.Array.ConvertAll(parts, p => p.color);
 		
 		if (Skin == 1)
 		gdSkin1();
@@ -113,8 +118,13 @@ public class GdSkins : MonoBehaviour  {
 	 	    canWhite = true;
 		    	if (canSkin == true)
 		    	{
-		    		// Only values 1 to 8 match. Any other Skin leaves canSkin true and the colours
-		    		// as they are, so this check runs again every frame.
+		    		// 0 puts back the scene's colours and 1 to 8 paint a skin. Any other Skin leaves
+		    		// canSkin true and the colours as they are, so this check runs again every frame.
+		    		if (Skin == 0)
+		    		{
+		    			canSkin = false;
+		    			for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i];
+		    		}
 		    		if (Skin == 1)
 						gdSkin1();
 						

@@ -746,8 +746,8 @@ floorScraping = false;
         Points.Score = Points.Score + levelUpBonus;
         PlayerPrefs.SetInt("gdLevel", gdLevel);
         PlayerPrefs.Save();
-        TotalDistance1 = TotalDistance1 + Distance1;
-        PlayerPrefs.SetFloat("TotalDistance1", TotalDistance1);
+        // TDT2 is the saved total plus the run so far; TotalDistance1 gets the run once, at game over.
+        PlayerPrefs.SetFloat("TotalDistance1", TDT2);
         PlayerPrefs.Save();
         CharacterUpgradePanel.SetActive(true);
         gdUpIcon.SetActive(true);

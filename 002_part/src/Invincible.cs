@@ -71,9 +71,9 @@ public class Invincible : MonoBehaviour
         GoBar.color = new Color(1f, 1f, 1f, (float)0);
         GoBarBg.color = new Color(1f, 1f, 1f, (float)0);
         PurpGlow.SetActive(false);
-        // A stored extra boost is used up once: the flag is cleared and saved before the run, then
-        // Fill is set to full and onGo is called after 3 seconds.
-        if (hasExtraBoost == 1)
+        // A stored extra boost is used up once, in a Classic run, where the meter runs: the flag is
+        // cleared and saved before the run, then Fill is set to full and onGo is called after 3 seconds.
+        if (hasExtraBoost == 1 && Mode == 1)
         {
             hasExtraBoost = 0;
             Fill = 1;

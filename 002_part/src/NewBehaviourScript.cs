@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class NewBehaviourScript : MonoBehaviour
 {
    
-    public int input;
+    public float input;
     public Text inputUI;
     public float output;
     public Text outputUI;
@@ -22,14 +22,13 @@ public class NewBehaviourScript : MonoBehaviour
     public virtual void Update()
     {
 
-        // Parsed every frame; float.Parse throws on empty or non-numeric text, and the cast drops
-        // any fractional part toward zero.
-        input = (int) float.Parse(myinputfield.text);
-        // The maths is integer division before the result is stored as a float: 37 gives 37*9=333,
-        // 333/5=66, 66+32=98, not 98.6.
+        // Parsed every frame; empty or partial text such as "-" is no number yet, and the last
+        // output stays.
+        if (!float.TryParse(myinputfield.text, out input)) return;
+        // The maths is in floats: 37 gives 37*9=333, 333/5=66.6, 66.6+32=98.6.
         if (celsius == true)
         output = (((input * 9) / 5) + 32);
-        // Integer division again: 100 gives 68*5=340, 340/9=37, not 37.78.
+        // 100 gives 68*5=340, 340/9=37.78.
         if (celsius == false)
         output = (((input - 32) * 5) / 9);
         outputUI.text = output.ToString();

@@ -148,9 +148,9 @@ public class PerkUpgrade : MonoBehaviour
             PlayerPrefs.Save();
             PlayerPrefs.SetInt("TotalScore", Menu1.MenuScore);
             PlayerPrefs.Save();
+            UpdatePerk();
             PlayerPrefs.SetInt("Perk1Time", Perk1Time);
             PlayerPrefs.Save();
-            UpdatePerk();
         }
     }
 
@@ -165,9 +165,9 @@ public class PerkUpgrade : MonoBehaviour
             PlayerPrefs.Save();
             PlayerPrefs.SetInt("TotalScore", Menu1.MenuScore);
             PlayerPrefs.Save();
+            UpdatePerk();
             PlayerPrefs.SetInt("Perk2Time", Perk2Time);
             PlayerPrefs.Save();
-            UpdatePerk();
         }
     }
 
@@ -182,10 +182,10 @@ public class PerkUpgrade : MonoBehaviour
             PlayerPrefs.Save();
             PlayerPrefs.SetInt("TotalScore", Menu1.MenuScore);
             PlayerPrefs.Save();
+            UpdatePerk();
             // Perk3Time is a float, so it is stored with SetFloat, unlike the other perks.
             PlayerPrefs.SetFloat("Perk3Time", Perk3Time);
             PlayerPrefs.Save();
-            UpdatePerk();
         }
     }
 
@@ -200,9 +200,9 @@ public class PerkUpgrade : MonoBehaviour
             PlayerPrefs.Save();
             PlayerPrefs.SetInt("TotalScore", Menu1.MenuScore);
             PlayerPrefs.Save();
+            UpdatePerk();
             PlayerPrefs.SetInt("Perk4Time", Perk4Time);
             PlayerPrefs.Save();
-            UpdatePerk();
         }
     }
 
@@ -217,9 +217,9 @@ public class PerkUpgrade : MonoBehaviour
             PlayerPrefs.Save();
             PlayerPrefs.SetInt("TotalScore", Menu1.MenuScore);
             PlayerPrefs.Save();
+            UpdatePerk();
             PlayerPrefs.SetInt("Perk5Time", Perk5Time);
             PlayerPrefs.Save();
-            UpdatePerk();
         }
     }
 

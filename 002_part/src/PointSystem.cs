@@ -97,7 +97,8 @@ public class PointSystem : MonoBehaviour
 
 	public virtual void OnCollisionEnter2D(Collision2D other)
 	{
-		if (other.gameObject.name == "Enemy(Clone)")
+		// The run's coins are added to the total once, by the enemy that ends the run.
+		if (other.gameObject.name == "Enemy(Clone)" && !GameOver)
 		{
 			TotalScore += PlayerScore;
 			GameOver = true;

@@ -87,6 +87,7 @@ public class Points : MonoBehaviour
 		// Max of a single element just returns that value.
 		this.LevelBonus = Mathf.Max(new float[]{Desert1.Level1Bonus});
 		this.startPlayerLevel = PlayerPrefs.GetInt("PlayerLevel");
+		Points.PlayerLevel = this.startPlayerLevel;
 		Points.PlayerLevelUp = false;
 		Points.playerLevelUpBonus = 0;
 		this.Mode = PlayerPrefs.GetInt("Mode");

@@ -233,13 +233,18 @@ using Random = UnityEngine.Random;
 			Level3.SetActive (false);
 			Level4.SetActive (false);
 			
-			// BlueMtn6 to GreenWalk10 are left out of this list because one of them is switched on
-			// just below.
+			// BlueMtn6 to GreenWalk10 are switched off too, as a Time Attack run can start on one
+			// of them; one of them is switched on just below.
 			Desert1.SetActive (false);
 			RedMt2.SetActive (false);
 			WaterCave3.SetActive (false);
 			AsianRuins4.SetActive (false);
 			Darkcave5.SetActive (false);
+			BlueMtn6.SetActive (false);
+			NightForest7.SetActive (false);
+			BlueJungle8.SetActive (false);
+			NorthOver9.SetActive (false);
+			GreenWalk10.SetActive (false);
 			PurpleMidnight11.SetActive (false);
 			BeachTime12.SetActive (false);
 			MoonLight13.SetActive (false);

@@ -18,6 +18,8 @@ public class RdSkins : MonoBehaviour
     public SpriteRenderer EyeShadow2;
     public SpriteRenderer EyeShadow3;
     public SpriteRenderer Freckles;
+    private SpriteRenderer[] parts;
+    private Color[] authored;
     public Vector4 BodyColor;
     public Vector4 TummyColor;
     /// <summary>
@@ -48,6 +50,9 @@ public class RdSkins : MonoBehaviour
         Skin = PlayerPrefs.GetInt("Char3Skin");
         // TFF is set before the paint calls below because they divide by it.
         TFF = 255;
+        // Skin 0 paints nothing, so the scene's own colours are kept to come back after a white period.
+        parts = new SpriteRenderer[] { Body, Tummy, TopShade, Wings1a, Wings2a, EyeShadow1, EyeShadow2, EyeShadow3, Freckles };
+        authored = System.Array.ConvertAll(parts, p => p.color);
         if (Skin == 1) rdSkin1();
         if (Skin == 2) rdSkin2();
         if (Skin == 3) rdSkin3();
@@ -71,10 +76,10 @@ public class RdSkins : MonoBehaviour
             // white again.
             canWhite = true;
             // The skin is reapplied only once after leaving the white state, because every rdSkin
-            // method clears canSkin. With Skin 0, nothing clears canSkin, so this check repeats
-            // every frame and paints nothing.
+            // method clears canSkin, as does Skin 0 when it puts back the scene's colours.
             if (canSkin == a)
             {
+                if (Skin == 0) { canSkin = false; for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i]; }
                 if (Skin == 1) rdSkin1();
                 if (Skin == 2) rdSkin2();
                 if (Skin == 3) rdSkin3();

@@ -920,8 +920,8 @@ public class RedDragon : MonoBehaviour
 		Points.Score += levelUpBonus;
 		PlayerPrefs.SetInt("rdLevel", rdLevel);
 		PlayerPrefs.Save();
-		TotalDistance3 += Distance3;
-		PlayerPrefs.SetFloat("TotalDistance3", TotalDistance3);
+		// TDT2 is the saved total plus the run so far; TotalDistance3 gets the run once, at game over.
+		PlayerPrefs.SetFloat("TotalDistance3", TDT2);
 		PlayerPrefs.Save();
 		CharacterUpgradePanel.SetActive(true);
 		rdUpIcon.SetActive(true);

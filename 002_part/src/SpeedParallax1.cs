@@ -27,8 +27,9 @@ public class SpeedParallax1 : MonoBehaviour {
 		// Only character 1 scrolls; other characters leave the offset unchanged.
 		if (character == 1) 
 		{
-			// Example: at a velocity x of 10 and Time.time 5, the offset is 5 * 10 / 50 = 1.
-			offset = new Vector2(Time.time * transform.TransformDirection((Vector3)GreenDragon.velocity).x / 50 , 0);
+			// Each step adds the distance scrolled at the current speed: at a velocity x of 10, one
+			// second adds 1 * 10 / 50 = 0.2.
+			offset = new Vector2(offset.x + Time.deltaTime * transform.TransformDirection((Vector3)GreenDragon.velocity).x / 50 , 0);
 		}
 		speed = (transform.TransformDirection ((Vector3)GreenDragon.velocity).x / 50);
 

@@ -519,19 +519,19 @@ public class Upgrade1 : MonoBehaviour
 	public virtual void  onWings11 (){
 		Price = 2;
 		Code = 111;
-		speedStat10 = 10;
+		speedStat10 = 6;
 		reqLevel = 2;
     }
 	public virtual void  onWings12 (){
 		Price = 4;
 		Code = 112;
-		speedStat10 = 15;
+		speedStat10 = 8;
 		reqLevel = 4;
     }
 	public virtual void  onWings13 (){
 		Price = 6;
 		Code = 113;
-		speedStat10 = 20;
+		speedStat10 = 9;
 		reqLevel = 11;
     }
 	public virtual void  onArmor10 (){
@@ -679,9 +679,8 @@ public class Upgrade1 : MonoBehaviour
 
 			if (currentWings1 == 0){
 
-				// Base speed by tier is 5, 6, 8, 9; the purchase previews in onWings11 to
-				// onWings13 are 10, 15 and 20, so the preview can be higher than the value shown
-				// after buying.
+				// Base speed by tier is 5, 6, 8, 9, as the purchase previews in onWings11 to
+				// onWings13 show.
 				speedStat0 = 5;
 
 
@@ -885,13 +884,12 @@ public class Upgrade1 : MonoBehaviour
                     currentX1 = currentWings1;
 
                     // At tier 3 no tier method is called, so Price, Code and reqLevel keep the
-                    // values from the last call.
+                    // values from the last call; maxLevelReached hides the buy button then.
                     if (currentWings1 == 0) onWings11 ();
                     if (currentWings1 == 1) onWings12 ();
                     if (currentWings1 == 2) onWings13 ();
-                    // The wings panel never sets maxLevelReached to true, so at tier 3 the flag
-                    // keeps its last value from another category.
                     if (currentWings1 != 3) maxLevelReached = false;
+                    else maxLevelReached = true;
 				
               
 			}

@@ -880,12 +880,12 @@ public class Upgrade2 : MonoBehaviour
                 {
                     onWings23();
                 }
-                // At wings level 3 this check skips the reset and leaves maxLevelReached as it
-                // was.
+                // At wings level 3 no setter runs, so maxLevelReached hides the buy button.
                 if (currentWings2 != 3)
                 {
                     maxLevelReached = false;
                 }
+                else maxLevelReached = true;
             }
 
             // ARMOR

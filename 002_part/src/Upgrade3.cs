@@ -622,7 +622,7 @@ public class Upgrade3 : MonoBehaviour
 	{
 		Price = 2;
 		Code = 311;
-		speedStat10 = 10f;
+		speedStat10 = 6f;
 		reqLevel = 2;
 	}
 
@@ -630,7 +630,7 @@ public class Upgrade3 : MonoBehaviour
 	{
 		Price = 4;
 		Code = 312;
-		speedStat10 = 15f;
+		speedStat10 = 8f;
 		reqLevel = 4;
 	}
 
@@ -638,7 +638,7 @@ public class Upgrade3 : MonoBehaviour
 	{
 		Price = 6;
 		Code = 313;
-		speedStat10 = 20f;
+		speedStat10 = 9f;
 		reqLevel = 11;
 	}
 
@@ -1053,6 +1053,7 @@ public class Upgrade3 : MonoBehaviour
 				{
 					maxLevelReached = false;
 				}
+				else maxLevelReached = true;
 			}
 			if (Menu2.Scroll == 1)
 			{

@@ -790,10 +790,10 @@ public class Upgrade4 : MonoBehaviour {
 		
 		// Base stat for each owned wings level. A level outside 0 to 3 matches no line, so the
 		// value from the previous frame or assignment stays.
-		if (currentWings4 == 0)        speedStat0 = 5;
-		if (currentWings4 == 1)        speedStat0 = 6;
-		if (currentWings4 == 2)        speedStat0 = 8;
-		if (currentWings4 == 3)        speedStat0 = 9;
+		if (currentWings4 == 0)        speedStat0 = 7;
+		if (currentWings4 == 1)        speedStat0 = 11;
+		if (currentWings4 == 2)        speedStat0 = 17;
+		if (currentWings4 == 3)        speedStat0 = 22;
 		
 		
 		
@@ -949,6 +949,7 @@ public class Upgrade4 : MonoBehaviour {
 				if (currentWings4 == 1) onWings42();
 				if (currentWings4 == 2) onWings43();
 				if (currentWings4 != 3) maxLevelReached = false;
+				else maxLevelReached = true;
 				
 				
 			}

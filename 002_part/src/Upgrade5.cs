@@ -687,13 +687,13 @@ public class Upgrade5 : MonoBehaviour
 		{
 			//speed
 			if (currentWings5 == 0)
-				speedStat0 = 5;
+				speedStat0 = 7;
 			if (currentWings5 == 1)
-				speedStat0 = 6;
+				speedStat0 = 11;
 			if (currentWings5 == 2)
-				speedStat0 = 8;
+				speedStat0 = 17;
 			if (currentWings5 == 3)
-				speedStat0 = 9;
+				speedStat0 = 22;
 
 			//power
 			if (currentPower5 == 0)
@@ -863,9 +863,8 @@ public class Upgrade5 : MonoBehaviour
 				Power5.SetActive(false);
 				FirePower5.SetActive(false);
 
-				// The wings page sets maxLevelReached only when the level is not 3. At level 3 the
-				// flag keeps whatever the previously shown page left in it, and no wings sprites
-				// are swapped here.
+				// The wings page sets maxLevelReached from its own level; no wings sprites are
+				// swapped here.
 				currentX5 = currentWings5;
 
 				// Calling the next-level handler each frame keeps Price, Code, reqLevel and the
@@ -880,6 +879,7 @@ public class Upgrade5 : MonoBehaviour
 				{onWings53();}
 				if (currentWings5 != 3)
 					maxLevelReached = false;
+				else maxLevelReached = true;
 
 
 			}

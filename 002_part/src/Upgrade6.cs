@@ -711,10 +711,10 @@ public class Upgrade6 : MonoBehaviour
 			// Base stats per owned tier. These tables must match the target values in the matching
 			// preview setters, or the bars will show a gain or a loss that a purchase doesn't
 			// deliver.
-			if (currentWings6 == 0) speedStat0 = 5;
-			if (currentWings6 == 1) speedStat0 = 6;
-			if (currentWings6 == 2) speedStat0 = 8;
-			if (currentWings6 == 3) speedStat0 = 9;
+			if (currentWings6 == 0) speedStat0 = 7;
+			if (currentWings6 == 1) speedStat0 = 11;
+			if (currentWings6 == 2) speedStat0 = 17;
+			if (currentWings6 == 3) speedStat0 = 22;
 
 			if (currentPower6 == 0) powerStat0 = 20;
 			if (currentPower6 == 1) powerStat0 = 22;
@@ -842,9 +842,10 @@ public class Upgrade6 : MonoBehaviour
 				if (currentWings6 == 0) onWings61 ();
 				if (currentWings6 == 1) onWings62 ();
 				if (currentWings6 == 2) onWings63 ();
-				// In the wings tab the max flag is only cleared, never set.
+				// In the wings tab the max flag follows the wings level, as in the other tabs.
 				if (currentWings6 != 3)
 					maxLevelReached = false;
+				else maxLevelReached = true;
 			}
 
 			if (Menu2.Scroll == 1) {

@@ -1381,9 +1381,8 @@ public class YG : MonoBehaviour {
 		PlayerPrefs.Save ();
 		
 
-		// Distance5 is not reset here, so this run's distance is added again at game over.
-		TotalDistance5 += Distance5;
-		PlayerPrefs.SetFloat ("TotalDistance5", TotalDistance5);
+		// TDT2 is the saved total plus the run so far; TotalDistance5 gets the run once, at game over.
+		PlayerPrefs.SetFloat ("TotalDistance5", TDT2);
 		PlayerPrefs.Save ();
 
 		CharacterUpgradePanel.SetActive (true);

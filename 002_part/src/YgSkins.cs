@@ -14,6 +14,8 @@ public class YgSkins : MonoBehaviour {
     public SpriteRenderer Wings2a;
     public SpriteRenderer EyeShadow1;
     public SpriteRenderer EyeShadow2;
+    private SpriteRenderer[] parts;
+    private Color[] authored;
     public SpriteRenderer EyeShadow3;
 
     public Vector4 BodyColor;
@@ -56,6 +58,9 @@ public class YgSkins : MonoBehaviour {
 
         // Must be set before any ygSkin call, since every channel value is divided by it.
         TFF = 255;
+        // Skin 0 paints nothing, so the scene's own colours are kept to come back after a white period.
+        parts = new SpriteRenderer[] { BodyNormal, BodyHit, Tummy, Wings1a, Wings2a, EyeShadow1, EyeShadow2, EyeShadow3 };
+        authored = System.Array.ConvertAll(parts, p => p.color);
 
         if (Skin == 1)
             ygSkin1();
@@ -112,7 +117,12 @@ public class YgSkins : MonoBehaviour {
             // return to normal rather than every frame.
             if (canSkin == true)
             {
-                // Skin values outside 1-8, including 0, leave the colours as they are.
+                // Skin 0 puts back the scene's colours; values outside 0-8 leave them as they are.
+                if (Skin == 0)
+                {
+                    canSkin = false;
+                    for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i];
+                }
                 if (Skin == 1)
                     ygSkin1();
 
