@@ -72,7 +72,8 @@ public class Invincible : MonoBehaviour
         GoBarBg.color = new Color(1f, 1f, 1f, (float)0);
         PurpGlow.SetActive(false);
         // A stored extra boost is used up once, in a Classic run, where the meter runs: the flag is
-        // cleared and saved before the run, then Fill is set to full and onGo is called after 3 seconds.
+        // cleared and saved before the run, then Fill is set to full and onGo is called after 3
+        // seconds.
         if (hasExtraBoost == 1 && Mode == 1)
         {
             hasExtraBoost = 0;
