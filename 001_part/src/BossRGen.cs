@@ -23,14 +23,14 @@ public float objectsMinDistance = 20.0f;
     {
         // The int Range excludes its upper bound; an empty array throws. Defaults put it 20 to 30
         // past lastObjectX.
-        int randomIndex = Random.Range(0, availableEnemys.Length);GameObject objectChake = Instantiate(availableEnemys[randomIndex]);float objectPositionX = lastObjectX + Random.Range(objectsMinDistance, objectsMaxDistance);
+        int randomIndex = Random.Range(0, availableEnemys.Length);GameObject newEnemy = Instantiate(availableEnemys[randomIndex]);float objectPositionX = lastObjectX + Random.Range(objectsMinDistance, objectsMaxDistance);
         float randomY = Random.Range(objectsMinY, objectsMaxY);
 
-       objectChake.transform.position = new Vector3(objectPositionX, randomY, 0.0F);
+       newEnemy.transform.position = new Vector3(objectPositionX, randomY, 0.0F);
         float rotation = Random.Range(objectsMinRotation, objectsMaxRotation);
-        objectChake.transform.rotation = Quaternion.Euler(Vector3.forward * rotation);
+        newEnemy.transform.rotation = Quaternion.Euler(Vector3.forward * rotation);
 
-       enemys.Add(objectChake);
+       enemys.Add(newEnemy);
     }
 
     private void GenerateEnemysIfRequired()
@@ -38,14 +38,14 @@ public float objectsMinDistance = 20.0f;
         float playerX = transform.position.x;
         float removeEnemysX = playerX - 10;float addEnemysX = playerX;
         // An empty list measures from the player's side of the window.
-        float farhestEnemysX = removeEnemysX;
+        float farthestEnemyX = removeEnemysX;
 
         List<GameObject> enemysToRemove = new List<GameObject>();
 
         foreach (GameObject enemy in enemys)
         {
             float enemyX = enemy.transform.position.x;
-            farhestEnemysX = Mathf.Max(farhestEnemysX, enemyX);
+            farthestEnemyX = Mathf.Max(farthestEnemyX, enemyX);
 
            if (enemyX < removeEnemysX)
             {
@@ -60,7 +60,7 @@ public float objectsMinDistance = 20.0f;
             Destroy(enemy);
         }
 
-       if (farhestEnemysX < addEnemysX)
-        {AddEnemy(farhestEnemysX); }
+       if (farthestEnemyX < addEnemysX)
+        {AddEnemy(farthestEnemyX); }
     }
 }

@@ -15,7 +15,6 @@ public class Parallaxing124 : MonoBehaviour {
 	}
 	void Start(){
 		previousCamPos = cam.position;
-		parallaxScales = 0f;
 		// Replaces whatever parallaxScales was set to in the inspector.
 		parallaxScales = 0.011f;
 	}

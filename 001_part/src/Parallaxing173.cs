@@ -20,7 +20,6 @@ public class Parallaxing173 : MonoBehaviour {
 	void Start () {
 		previousCamPos = cam.position;
 
-		parallaxScales = 0f;
 		parallaxScales = 0.008f;
 	}
 

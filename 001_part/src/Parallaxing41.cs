@@ -16,7 +16,6 @@ public class Parallaxing41 : MonoBehaviour {
 	}
 	void Start(){
 		previousCamPos = cam.position;
-		parallaxScales = 0f;
 		parallaxScales = 0.042f;
 	}
 

@@ -15,8 +15,6 @@ public class Parallaxing43 : MonoBehaviour {
 	}
 	void Start(){
 		previousCamPos = cam.position;
-		parallaxScales = 0f;
-		// The value set here replaces any earlier value.
 		parallaxScales = 0.01f;
 	}
 	

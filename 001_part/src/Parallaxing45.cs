@@ -15,8 +15,6 @@ public class Parallaxing45 : MonoBehaviour {
 	}
 	void Start(){
 		previousCamPos = cam.position;
-		parallaxScales = 0f;
-		// The value set here replaces any earlier value.
 		parallaxScales = 0.004f;
 	}
 	

@@ -23,7 +23,6 @@ public class Parallaxing64 : MonoBehaviour {
     {
         previousCamPos = cam.position;
 
-        parallaxScales = 0f;
         parallaxScales = 0.003f;
     }
 
