@@ -40,9 +40,6 @@ public class BombB : MonoBehaviour
 
     public virtual void Update()
     {
-        // The flag is always true, so each comparison with it is just a test that the value is
-        // true.
-        bool flag = true;
         // Health at or below zero, including any negative value, is clamped to zero and the bomb
         // is removed the same frame.
         if (!(this.BombBHealth > 0f))
@@ -52,7 +49,7 @@ public class BombB : MonoBehaviour
         }
         // While any of these is set the collider becomes a trigger, so the character passes
         // through and contact goes to OnTriggerEnter2D instead of the collision handler.
-        if (Invincible.InvMode == flag || Invincible.AfterBurn == flag || Perks.ghost == flag || this.bulletHit == flag)
+        if (Invincible.InvMode || Invincible.AfterBurn || Perks.ghost || this.bulletHit)
         {
             this.BombCollider.isTrigger = true;
             this.glow.SetActive(false);
@@ -67,7 +64,6 @@ public class BombB : MonoBehaviour
 
     public virtual IEnumerator OnCollisionEnter2D(Collision2D coll)
     {
-        bool or = true;
         // Only the first contact point places and orients the explosion; the rotation turns the
         // explosion's up axis to the contact normal.
         ContactPoint2D contact2D = coll.contacts[0];
@@ -124,9 +120,9 @@ public class BombB : MonoBehaviour
                 // With both perks on, the double and triple both add, giving 5 times.
                 if ((!Perks.doubleUp) && (!Perks.tripleUp))
                     Points.PlayerScore += this.BombBScore;
-                if (Perks.doubleUp == or)
+                if (Perks.doubleUp)
                     Points.PlayerScore += (this.BombBScore * 2);
-                if (Perks.tripleUp == or)
+                if (Perks.tripleUp)
                     Points.PlayerScore += (this.BombBScore * 3);
                 UnityEngine.Object.Instantiate(this.explosionPrefab, pos, rot);
                 this.BombCollider.isTrigger = true;
@@ -147,14 +143,13 @@ public class BombB : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
     {
-        bool or = true;
         // Score is added for every trigger entry, whatever the other object is, before the tag and
         // name checks.
         if ((!Perks.doubleUp) && (!Perks.tripleUp))
             Points.PlayerScore += this.BombBScore;
-        if (Perks.doubleUp == or)
+        if (Perks.doubleUp)
             Points.PlayerScore += (this.BombBScore * 2);
-        if (Perks.tripleUp == or)
+        if (Perks.tripleUp)
             Points.PlayerScore += (this.BombBScore * 3);
         if (other.gameObject.tag == "Character")
         {

@@ -37,8 +37,6 @@ public class BombG : MonoBehaviour
 
     public virtual void Update()
     {
-        // The flag is always true; the if/else keeps the trigger state and glow exactly opposite.
-        bool flag = true;
         if (!(this.BombGHealth > 0f))
         {
             this.BombGHealth = 0f;
@@ -46,7 +44,7 @@ public class BombG : MonoBehaviour
         }
         // Unlike the other bombs, this one has no bulletHit flag, so only the global modes make it
         // a trigger.
-        if (Invincible.InvMode == flag || Invincible.AfterBurn == flag || Perks.ghost == flag)
+        if (Invincible.InvMode || Invincible.AfterBurn || Perks.ghost)
         {
             this.BombCollider.isTrigger = true;
             this.glow.SetActive(false);
@@ -60,7 +58,6 @@ public class BombG : MonoBehaviour
 
     public virtual void OnCollisionEnter2D(Collision2D coll)
     {
-        bool or = true;
         ContactPoint2D contact2D = coll.contacts[0];
         Quaternion quaternion = Quaternion.FromToRotation(Vector3.up, contact2D.normal);
         Vector3 point = contact2D.point;
@@ -109,9 +106,9 @@ public class BombG : MonoBehaviour
                 Invincible.Fill += this.BombGFill;
                 if ((!Perks.doubleUp) && (!Perks.tripleUp))
                     Points.PlayerScore += this.BombGScore;
-                if (Perks.doubleUp == or)
+                if (Perks.doubleUp)
                     Points.PlayerScore += (this.BombGScore * 2);
-                if (Perks.tripleUp == or)
+                if (Perks.tripleUp)
                     Points.PlayerScore += (this.BombGScore * 3);
                 // Being hit by another bomb adds points yet leaves this bomb intact.
                 if (coll.gameObject.name == "bullet(Clone)" || coll.gameObject.name == "bullet1(Clone)" || coll.gameObject.name == "bullet2(Clone)" || coll.gameObject.name == "bullet3(Clone)" || coll.gameObject.name == "bullet4(Clone)")
@@ -125,13 +122,12 @@ public class BombG : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
     {
-        bool or = true;
         // Score is awarded on any trigger entry before the object is identified.
         if ((!Perks.doubleUp) && (!Perks.tripleUp))
             Points.PlayerScore += this.BombGScore;
-        if (Perks.doubleUp == or)
+        if (Perks.doubleUp)
             Points.PlayerScore += (this.BombGScore * 2);
-        if (Perks.tripleUp == or)
+        if (Perks.tripleUp)
             Points.PlayerScore += (this.BombGScore * 3);
         if (other.gameObject.tag == "Character")
         {

@@ -52,7 +52,6 @@ public class BombP : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (!(this.BombPHealth > 0f))
         {
             this.BombPHealth = 0f;
@@ -60,7 +59,7 @@ public class BombP : MonoBehaviour
         }
         // The bulletHit flag keeps the collider a trigger while the fuse runs so Update does not
         // restore it.
-        if (Invincible.InvMode == flag || Invincible.AfterBurn == flag || Perks.ghost == flag || this.bulletHit == flag)
+        if (Invincible.InvMode || Invincible.AfterBurn || Perks.ghost || this.bulletHit)
         {
             this.BombCollider.isTrigger = true;
             this.glow.SetActive(false);
@@ -78,7 +77,6 @@ public class BombP : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnCollisionEnter2D(Collision2D coll)
     {
-        bool or = true;
         ContactPoint2D contact2D = coll.contacts[0];
         Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact2D.normal);
         Vector3 pos = contact2D.point;
@@ -138,9 +136,9 @@ public class BombP : MonoBehaviour
                 this.bulletHit = true;
                 if ((!Perks.doubleUp) && (!Perks.tripleUp))
                     Points.PlayerScore += this.BombPScore;
-                if (Perks.doubleUp == or)
+                if (Perks.doubleUp)
                     Points.PlayerScore += (this.BombPScore * 2);
-                if (Perks.tripleUp == or)
+                if (Perks.tripleUp)
                     Points.PlayerScore += (this.BombPScore * 3);
                 yield return new WaitForSeconds(this.BombCountDown);
                 UnityEngine.Object.Instantiate(this.explosionPrefab, pos, rot);
@@ -160,14 +158,13 @@ public class BombP : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
     {
-        bool or = true;
         // Each trigger entry plays the tick and adds score regardless of what entered.
         this.AudioTick.Play();
         if ((!Perks.doubleUp) && (!Perks.tripleUp))
             Points.PlayerScore += this.BombPScore;
-        if (Perks.doubleUp == or)
+        if (Perks.doubleUp)
             Points.PlayerScore += (this.BombPScore * 2);
-        if (Perks.tripleUp == or)
+        if (Perks.tripleUp)
             Points.PlayerScore += (this.BombPScore * 3);
         if (other.gameObject.tag == "Character")
         {

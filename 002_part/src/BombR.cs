@@ -40,13 +40,12 @@ public class BombR : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (!(this.BombRHealth > 0f))
         {
             this.BombRHealth = 0f;
             this.BombDestroy();
         }
-        if (Invincible.InvMode == flag || Invincible.AfterBurn == flag || Perks.ghost == flag || this.bulletHit == flag)
+        if (Invincible.InvMode || Invincible.AfterBurn || Perks.ghost || this.bulletHit)
         {
             this.BombCollider.isTrigger = true;
             this.glow.SetActive(false);
@@ -60,7 +59,6 @@ public class BombR : MonoBehaviour
 
     public virtual IEnumerator OnCollisionEnter2D(Collision2D coll)
     {
-        bool or = true;
         ContactPoint2D contact2D = coll.contacts[0];
         Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact2D.normal);
         Vector3 pos = contact2D.point;
@@ -107,9 +105,9 @@ public class BombR : MonoBehaviour
                 Invincible.Fill += this.BombRFill;
                 if ((!Perks.doubleUp) && (!Perks.tripleUp))
                     Points.PlayerScore += this.BombRScore;
-                if (Perks.doubleUp == or)
+                if (Perks.doubleUp)
                     Points.PlayerScore += (this.BombRScore * 2);
-                if (Perks.tripleUp == or)
+                if (Perks.tripleUp)
                     Points.PlayerScore += (this.BombRScore * 3);
                 this.BombCollider.isTrigger = true;
                 // The radius is tripled at once with no fuse, so the blast area is live
@@ -125,13 +123,12 @@ public class BombR : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
     {
-        bool or = true;
         // Score is added on any trigger entry before the other object is checked.
         if ((!Perks.doubleUp) && (!Perks.tripleUp))
             Points.PlayerScore += this.BombRScore;
-        if (Perks.doubleUp == or)
+        if (Perks.doubleUp)
             Points.PlayerScore += (this.BombRScore * 2);
-        if (Perks.tripleUp == or)
+        if (Perks.tripleUp)
             Points.PlayerScore += (this.BombRScore * 3);
         if (other.gameObject.tag == "Character")
         {

@@ -39,7 +39,6 @@ public class BombY : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool Check = true;
 		// Zero health from any hit is only acted on here, so the bomb is destroyed on the next
 		// frame after its health is zeroed, not at the moment of impact.
 		if (BombYHealth <= 0) {
@@ -48,7 +47,7 @@ public class BombY : MonoBehaviour
 		}
 		// While any protection flag is set or the bomb has been shot, the collider becomes a
 		// trigger so the character passes through and the glow is hidden.
-		if (Invincible.InvMode == Check || Invincible.AfterBurn == Check || Perks.ghost == Check || bulletHit == Check) {
+		if (Invincible.InvMode || Invincible.AfterBurn || Perks.ghost || bulletHit) {
 			BombCollider.isTrigger = true;
 			glow.SetActive (false);
 		}
@@ -60,7 +59,6 @@ public class BombY : MonoBehaviour
 
 	public virtual IEnumerator OnCollisionEnter2D (Collision2D coll)
 	{
-		bool Check = true;
 		// Only the first contact sets where the explosion appears and which way it faces.
 		ContactPoint2D contact2D = coll.contacts [0];
 		Quaternion rot = Quaternion.FromToRotation (Vector3.up, contact2D.normal);
@@ -118,11 +116,11 @@ public class BombY : MonoBehaviour
 					
 					Points.PlayerScore += BombYScore;
 				
-				if (Perks.doubleUp == Check)
+				if (Perks.doubleUp)
 					
 					Points.PlayerScore += BombYScore * 2;
 				
-				if (Perks.tripleUp == Check)
+				if (Perks.tripleUp)
 					
 					Points.PlayerScore += BombYScore * 3;
 
@@ -148,18 +146,17 @@ public class BombY : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter2D (Collider2D other)
 	{
-		bool Check = true;
 
 		// Score is added for every trigger entry, before checking what entered.
 		if (Perks.doubleUp == false && Perks.tripleUp == false)
 
 			Points.PlayerScore += BombYScore;
 		
-		if (Perks.doubleUp == Check)
+		if (Perks.doubleUp)
 			
 			Points.PlayerScore += BombYScore * 2;
 		
-		if (Perks.tripleUp == Check)
+		if (Perks.tripleUp)
 			
 			Points.PlayerScore += BombYScore * 3;
 		

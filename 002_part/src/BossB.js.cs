@@ -97,7 +97,6 @@ public class BossB : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool qr = true;
 
         BossCollider = (PolygonCollider2D)GetComponent(typeof(PolygonCollider2D));
 
@@ -187,7 +186,7 @@ public class BossB : MonoBehaviour
 
         // While invincible, the collider becomes a trigger so the player passes through, and
         // contact damage drops to zero.
-        if (Invincible.InvMode == qr || Invincible.AfterBurn == qr)
+        if (Invincible.InvMode || Invincible.AfterBurn)
         {
             BossCollider.isTrigger = true;
             bossBDamage = 0;
@@ -200,7 +199,7 @@ public class BossB : MonoBehaviour
         }
 
         // Shooting stops for good on any character's game over; the flag is not cleared here.
-        if (GreenDragon.GameOver1 == qr || BlueBob.GameOver2 == qr || RedDragon.GameOver3 == qr || Dino.GameOver4 == qr || YG.GameOver5 == qr || Cyan.GameOver6 == qr)
+        if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3 || Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6)
             stopShooting = true;
     }
 
@@ -306,8 +305,7 @@ public class BossB : MonoBehaviour
     /// </summary>
     public virtual IEnumerator bossFires()
     {
-        bool by = true;
-        if (bossFire == by && Time.time > bossNextfire && !stopShooting)
+        if (bossFire && Time.time > bossNextfire && !stopShooting)
         {
             bossNextfire = Time.time + UnityEngine.Random.Range(0.5f, 1f);
             AudioBossShoot.Play();

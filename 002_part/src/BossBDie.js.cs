@@ -32,11 +32,10 @@ public class BossBDie : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        bool isTrue = true;
 
         // Both flags are needed: canDieSequence is cleared inside, so the sequence runs once per
         // boss even if BossDead stays true.
-        if (BossDead == isTrue && canDieSequence == isTrue)
+        if (BossDead && canDieSequence)
             DieSequence();
     }
 

@@ -29,14 +29,12 @@ public class BossBullet : MonoBehaviour
     }
     public virtual void FixedUpdate()
     {
-        bool isTrue = default(bool);
     	UnityEngine.Transform bulletTransform = transform;
     	Vector2 vector = Vector2.left * (float)bossBulletSpeed;
     	bulletTransform.Translate(vector * Time.deltaTime);
-    	isTrue = true;
     	// While any of the three protection states is on, the bullet becomes a trigger and passes
     	// through the player without a physical collision.
-    	if (Invincible.InvMode == isTrue || Invincible.AfterBurn == isTrue || Perks.ghost == isTrue)
+    	if (Invincible.InvMode || Invincible.AfterBurn || Perks.ghost)
     	{
     		bulletCollider.isTrigger = true;
     	}

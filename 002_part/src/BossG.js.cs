@@ -97,7 +97,6 @@ public class BossG : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool qr = true;
 
         BossCollider = (PolygonCollider2D)GetComponent(typeof(PolygonCollider2D));
 
@@ -183,7 +182,7 @@ public class BossG : MonoBehaviour
 
         // While invincible, the collider becomes a trigger and contact damage drops to zero, then
         // both return once invincibility ends.
-        if (Invincible.InvMode == qr || Invincible.AfterBurn == qr)
+        if (Invincible.InvMode || Invincible.AfterBurn)
         {
             BossCollider.isTrigger = true;
             bossGDamage = 0;
@@ -196,7 +195,7 @@ public class BossG : MonoBehaviour
         }
 
         // Shooting stops for good on any character's game over.
-        if (GreenDragon.GameOver1 == qr || BlueBob.GameOver2 == qr || RedDragon.GameOver3 == qr || Dino.GameOver4 == qr || YG.GameOver5 == qr || Cyan.GameOver6 == qr)
+        if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3 || Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6)
             stopShooting = true;
     }
 
@@ -299,8 +298,7 @@ public class BossG : MonoBehaviour
 
     public virtual IEnumerator bossFires()
     {
-        bool by = true;
-        if (bossFire == by && Time.time > bossNextfire && !stopShooting)
+        if (bossFire && Time.time > bossNextfire && !stopShooting)
         {
             // The next shot comes 0.2 to 2 seconds later at random.
             bossNextfire = Time.time + UnityEngine.Random.Range(0.2f, 2f);

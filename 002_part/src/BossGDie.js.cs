@@ -32,11 +32,10 @@ public class BossGDie : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        bool isTrue = true;
 
         // canDieSequence is cleared inside the sequence, so it runs once even while BossDead stays
         // true.
-        if (BossDead == isTrue && canDieSequence == isTrue)
+        if (BossDead && canDieSequence)
             DieSequence();
     }
 

@@ -91,18 +91,17 @@ public class BossP : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		bool True = true;
 
 		// Looked up again on every physics step because the invincibility block below writes
 		// isTrigger through this field.
 		BossCollider = GetComponent (typeof(PolygonCollider2D)) as PolygonCollider2D;
 
-		if ((GreenDragon.GameOver1 != True)
-			&& (BlueBob.GameOver2 != True)
-			&& (RedDragon.GameOver3 != True)
-			&& (Dino.GameOver4 != True)
-			&& (YG.GameOver5 != True)
-			&& (Cyan.GameOver6 != True)) {
+		if (!GreenDragon.GameOver1
+			&& !BlueBob.GameOver2
+			&& !RedDragon.GameOver3
+			&& !Dino.GameOver4
+			&& !YG.GameOver5
+			&& !Cyan.GameOver6) {
 
 			// Sampled only while no character is in game over; afterwards the boss keeps using the
 			// last sampled position.
@@ -189,7 +188,7 @@ public class BossP : MonoBehaviour {
 
 		// While the player is invincible, the collider becomes a trigger so the player passes
 		// through, and contact damage is 0.
-		if ((Invincible.InvMode == True) || (Invincible.AfterBurn == True)) {
+		if (Invincible.InvMode || Invincible.AfterBurn) {
 			BossCollider.isTrigger = true;
 			bossPDamage = 0; 
 
@@ -201,8 +200,8 @@ public class BossP : MonoBehaviour {
 		}
 
 		// Any character's game over stops shooting.
-		if ((GreenDragon.GameOver1 == True) || (BlueBob.GameOver2 == True) || (RedDragon.GameOver3 == True)
-			|| (Dino.GameOver4 == True) || (YG.GameOver5 == True) || (Cyan.GameOver6 == True))
+		if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3
+			|| Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6)
 			stopShooting = true; 
 		
 	}
@@ -213,7 +212,6 @@ public class BossP : MonoBehaviour {
 	/// </summary>
 	IEnumerator OnCollisionEnter2D(Collision2D other) {
 
-		bool In = true;
 
 		if ((other.gameObject.name == "bullet(Clone)") 
 			|| (other.gameObject.name == "bullet1(Clone)")
@@ -255,7 +253,7 @@ public class BossP : MonoBehaviour {
 					Points.PlayerScore += bossPKillPoints; 
 				}
 			}
-			if (Perks.doubleUp == In) { 
+			if (Perks.doubleUp) { 
 				bossHit = true;
 				Destroy (other.gameObject);
 				Points.PlayerScore += (bossPPoints * 2);
@@ -267,7 +265,7 @@ public class BossP : MonoBehaviour {
 					Points.PlayerScore += (bossPKillPoints * 2);
 				}
 			}
-			if (Perks.tripleUp == In) {
+			if (Perks.tripleUp) {
 				bossHit = true;
 				Destroy (other.gameObject);
 				Points.PlayerScore += (bossPPoints * 3); 
@@ -298,9 +296,8 @@ public class BossP : MonoBehaviour {
 	/// </summary>
 	IEnumerator bossFires() {
 
-		bool True = true;
 
-		if ((bossFire == True) && (Time.time > bossNextfire) && !stopShooting) {
+		if (bossFire && (Time.time > bossNextfire) && !stopShooting) {
 			bossNextfire = Time.time + Random.Range (0.2f, 1.5f);
 
 			AudioBossShoot.Play (); 

@@ -29,11 +29,10 @@ public class BossPDie : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool True = true; 
 
 		// canDieSequence latches, so the sequence runs once until BossP.Start sets it back to
 		// true.
-		if ((BossDead == True) && (canDieSequence == True))
+		if (BossDead && canDieSequence)
 			DieSequence ();
 		
 	}

@@ -82,16 +82,15 @@ public class BossR : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		bool True = true;
 
 		BossCollider = GetComponent (typeof(PolygonCollider2D)) as PolygonCollider2D;
 		
-		if ((GreenDragon.GameOver1 != True)
-		    && (BlueBob.GameOver2 != True)
-		    && (RedDragon.GameOver3 != True)
-		    && (Dino.GameOver4 != True)
-		    && (YG.GameOver5 != True)
-		    && (Cyan.GameOver6 != True)) {
+		if (!GreenDragon.GameOver1
+		    && !BlueBob.GameOver2
+		    && !RedDragon.GameOver3
+		    && !Dino.GameOver4
+		    && !YG.GameOver5
+		    && !Cyan.GameOver6) {
 			
 			playerYPos = GameObject.FindWithTag ("Player").transform.position.y;
 			playerXPos = GameObject.FindWithTag ("Player").transform.position.x;
@@ -168,7 +167,7 @@ public class BossR : MonoBehaviour {
 		                                  Time.deltaTime * bossSpeed);
 		
 		// Contact damage is restored to 2, not 1, once invincibility ends.
-		if ((Invincible.InvMode == True) || (Invincible.AfterBurn == True)) {
+		if (Invincible.InvMode || Invincible.AfterBurn) {
 			BossCollider.isTrigger = true;
 			bossRDamage = 0; 
 			
@@ -179,8 +178,8 @@ public class BossR : MonoBehaviour {
 			bossRDamage = 2; 
 		}
 
-		if ((GreenDragon.GameOver1 == True) || (BlueBob.GameOver2 == True) || (RedDragon.GameOver3 == True)
-			|| (Dino.GameOver4 == True) || (YG.GameOver5 == True) || (Cyan.GameOver6 == True))
+		if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3
+			|| Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6)
 			stopShooting = true; 
 		
 	}
@@ -190,7 +189,6 @@ public class BossR : MonoBehaviour {
 	/// </summary>
 	IEnumerator OnCollisionEnter2D(Collision2D other) {
 		
-		bool In = true;
 		
 		if ((other.gameObject.name == "bullet(Clone)") 
 		    || (other.gameObject.name == "bullet1(Clone)")
@@ -229,7 +227,7 @@ public class BossR : MonoBehaviour {
 					Points.PlayerScore += bossRKillPoints; 
 				}
 			}
-			if (Perks.doubleUp == In) { 
+			if (Perks.doubleUp) { 
 				bossHit = true;
 				Destroy (other.gameObject);
 				Points.PlayerScore += (bossRPoints * 2);
@@ -241,7 +239,7 @@ public class BossR : MonoBehaviour {
 					Points.PlayerScore += (bossRKillPoints * 2);
 				}
 			}
-			if (Perks.tripleUp == In) {
+			if (Perks.tripleUp) {
 				bossHit = true;
 				Destroy (other.gameObject);
 				Points.PlayerScore += (bossRPoints * 3); 
@@ -271,9 +269,8 @@ public class BossR : MonoBehaviour {
 	/// </summary>
 	IEnumerator bossFires() {
 		
-		bool True = true;
 		
-		if ((bossFire == True) && (Time.time > bossNextfire) && !stopShooting) {
+		if (bossFire && (Time.time > bossNextfire) && !stopShooting) {
 			bossNextfire = Time.time + Random.Range (0.2f, 0.6f);
 
 			AudioBossShoot.Play (); 

@@ -27,10 +27,9 @@ public class BossRDie : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool True = true; 
 
 		// Runs only once per boss; BossR.Start re-arms it.
-		if ((BossDead == True) && (canDieSequence == True))
+		if (BossDead && canDieSequence)
 			DieSequence ();
 
 	}

@@ -317,7 +317,6 @@ public class Cyan : MonoBehaviour
 
 	public virtual void  FixedUpdate ()
 	{
-		bool yes = true;
 
 		// TDT2 is the saved lifetime distance plus this run's distance; it drives the level checks
 		// below. Example: 900 saved plus 150 this run gives 1050, which is level 4.
@@ -333,7 +332,7 @@ public class Cyan : MonoBehaviour
 
 		// GameOver clears SetGameOver before its first yield, so only one coroutine starts per
 		// trigger.
-		if (SetGameOver == yes)
+		if (SetGameOver)
 			 StartCoroutine(GameOver());
 
 		calcHealth = cyhealth / maxHealth;
@@ -355,7 +354,7 @@ public class Cyan : MonoBehaviour
 			curJet = 100;
 
 		jo.AddForce(transform.right * flyForce6);
-		if (flyTouch == yes || Input.GetKey(KeyCode.Q)) {
+		if (flyTouch || Input.GetKey(KeyCode.Q)) {
 			jo.AddForce(transform.up * liftForce6);
 			cyWings1.SetBool("Flap",true);
 		} else {
@@ -370,7 +369,7 @@ public class Cyan : MonoBehaviour
 		// When curJet is positive, boost consumes jetUse per physics step. Example: at jetUse 0.5,
 		// a full tank of 100 lasts 200 steps, which is 4 seconds at the default 50 Hz physics
 		// rate.
-		if (jetTouch == yes || Input.GetKey(KeyCode.D)) {
+		if (jetTouch || Input.GetKey(KeyCode.D)) {
 			if (curJet > 0) {
 				if (canJetNoise == true)
 					JetNoise ();
@@ -407,7 +406,7 @@ public class Cyan : MonoBehaviour
 		
 		// `&&` binds tighter than `||`, so this fires when Space is held with the cooldown
 		// elapsed, or when the shoot button is held with the cooldown elapsed.
-		if (Input.GetKey (KeyCode.Space) && Time.time > nextfire || shootTouch == yes && (Time.time <= nextfire) == false) {
+		if (Input.GetKey (KeyCode.Space) && Time.time > nextfire || shootTouch && (Time.time <= nextfire) == false) {
 			nextfire = Time.time + firerate;
 			if (cyFP == 0) {
 				AudioShoot1.Play ();
@@ -438,8 +437,8 @@ public class Cyan : MonoBehaviour
 		// Distance is counted only after the desert is loaded, at one tenth of world units
 		// travelled. lastPosition6 does not advance before then, so the first counted step
 		// includes any movement made earlier.
-		if (Desert1.DesertLoaded == yes) {
-			if (IncreaseDistance == yes) {
+		if (Desert1.DesertLoaded) {
+			if (IncreaseDistance) {
 				Distance6 += (Vector3.Distance (transform.position, lastPosition6) / 10);
 				lastPosition6 = transform.position;
 			}
@@ -479,7 +478,7 @@ public class Cyan : MonoBehaviour
 		if (startcyLevel != cyLevel)
 			cyLevelUp = true;
 
-		if (cyLevelUp == yes)
+		if (cyLevelUp)
 			 StartCoroutine(setCyLevelUp ());
 		
 		if (GameOver6 == false) {
@@ -487,7 +486,7 @@ public class Cyan : MonoBehaviour
 			// While any boss holds the character, horizontal speed is halved on every physics
 			// step, which decays it quickly toward zero, and forward and boost forces are cut.
 			// Invincible mode is exempt.
-			if (BossG.stopChar == yes || BossP.stopChar == yes || BossB.stopChar == yes || BossR.stopChar == yes) {
+			if (BossG.stopChar || BossP.stopChar || BossB.stopChar || BossR.stopChar) {
 				if (Invincible.InvMode == false) {
 					float velX = jo.velocity.x * 0.5f;
 					Vector2 vel = jo.velocity;
@@ -512,29 +511,29 @@ public class Cyan : MonoBehaviour
 			}
 			
 			// Invincible mode overrides forward force with a fixed 50, ignoring upgrades.
-			if (Invincible.InvMode == yes)
+			if (Invincible.InvMode)
 				flyForce6 = 50;
 			// Afterburn bleeds 2% of horizontal speed per physics step so the character slows
 			// gradually after invincibility.
-			if (Invincible.AfterBurn == yes) {
+			if (Invincible.AfterBurn) {
 				float velX = jo.velocity.x * 0.98f;
 				Vector2 vel = jo.velocity;
 				vel.x=velX;
 				Vector2 newVel=vel;
 				jo.velocity = newVel;
 			}
-			if (Car.CarMode == yes)
+			if (Car.CarMode)
 				liftForce6 = 0;
 			if (Car.CarMode == false)
 				transform.parent = null;
 		}
 
-		if (Perks.Health == yes)
+		if (Perks.Health)
 			healthPerk ();
 		
 		// Timed mode counts down from 60 seconds. The bar shows the fraction remaining, but it is
 		// assigned before being recalculated, so it lags one step behind.
-		if (StartCounting == yes && Mode == 2) {
+		if (StartCounting && Mode == 2) {
 			TimeCounter -= Time.deltaTime;
 			TimeCounterBar.fillAmount = TimeCounterBarCalc;
 			TimeCounterBarCalc = TimeCounter/60;
@@ -548,11 +547,11 @@ public class Cyan : MonoBehaviour
 			cyhealth = 0;
 		}
 		
-		if (StartCounting == yes && Mode == 3 && GameOver6 == false) {
+		if (StartCounting && Mode == 3 && GameOver6 == false) {
 			TimeCounter += Time.deltaTime;
 		}
 		
-		if (LifeContinue.Continue == yes)
+		if (LifeContinue.Continue)
 			WatchLife ();
 	}
 	
@@ -601,12 +600,11 @@ public class Cyan : MonoBehaviour
 	
 	public virtual IEnumerator  OnTriggerEnter2D (Collider2D other)
 	{
-		bool yes = true;
 		// The first floor touch ends the entrance: it restores drag and gravity, levels the
 		// character out and kicks it upward. Scraping only counts after AllowScrape is set on the
 		// first exit.
 		if (other.gameObject.name == "Floor") {
-			if (Entrance == yes) {
+			if (Entrance) {
 				Entrance = false;
 				EntryFire.SetActive (false);
 				jo.drag = 1f;
@@ -619,7 +617,7 @@ public class Cyan : MonoBehaviour
 				normalMouth.SetActive (true);
 			}
 			
-			if (AllowScrape == yes) {
+			if (AllowScrape) {
 				AudioScrape.Play ();
 				floorScraping = true;
 				hitEyes.SetActive (true);
@@ -729,7 +727,6 @@ public class Cyan : MonoBehaviour
 	}
 	public virtual IEnumerator  GameOver ()
 	{
-		bool yes = true;
 		if(Mode ==1){
 
 			SetGameOver = false;
@@ -742,7 +739,7 @@ public class Cyan : MonoBehaviour
 			// In classic mode, if LifeContinue asks to wait, this gives the continue panel about 3
 			// seconds to count down. The player can buy or watch for a life before the run is
 			// finalised.
-			if (LifeContinue.shouldWait == yes && canLife == yes)
+			if (LifeContinue.shouldWait && canLife)
 				yield return new WaitForSeconds(3.1f);
 			
 			// Nothing here checks whether a life was taken during the wait. The outcome depends on

@@ -55,11 +55,10 @@ public class CySkins : MonoBehaviour {
         if (Skin == 8) cySkin8();
     }
     public virtual void Update() {
-        bool isOn = true;
         // canWhite and canSkin are one-shot latches, so the sprites are recoloured once per change
         // of state rather than every frame; each skin or white method clears its own latch.
-        if (Perks.ghost == isOn || Cyan.GameOver6 == isOn) {
-            if (canWhite == isOn) cyWhite();
+        if (Perks.ghost || Cyan.GameOver6) {
+            if (canWhite) cyWhite();
             // Arms the skin latch while white, so the chosen colour is put back on the first frame
             // after both ghost and game over end.
             canSkin = true;
@@ -71,7 +70,7 @@ public class CySkins : MonoBehaviour {
             canWhite = true;
             // Skin 0 puts back the scene's colours. A Skin outside 0 to 8 matches no branch here,
             // so the latch stays armed and the sprites keep whatever colour they already had.
-            if (canSkin == isOn) {
+            if (canSkin) {
                 if (Skin == 0) { canSkin = false; for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i]; }
                 if (Skin == 1) cySkin1();
                 if (Skin == 2) cySkin2();

@@ -137,7 +137,6 @@ public class Desert1 : MonoBehaviour {
 
 	void Update () 
 	{
-	var GameOverControll = true;
 
 	// All distance, scoring and UI work runs only on the frame where the countdown reaches zero.
 	if(framesToSkip > 0)    // check to see if we can skip updating the checkpoint
@@ -212,9 +211,9 @@ public class Desert1 : MonoBehaviour {
 		MaxDistance1UI.text = "MaxDistance1: " + MaxDistance1.ToString ("0");
 
 		// Game over is detected if any character's flag is set, not only the active character's.
-		if (GreenDragon.GameOver1 == GameOverControll || BlueBob.GameOver2 == GameOverControll || RedDragon.GameOver3 == GameOverControll || Dino.GameOver4 == GameOverControll || YG.GameOver5 == GameOverControll || Cyan.GameOver6 == GameOverControll) 
+		if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3 || Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6) 
 		{
-			if (setMaxDistance == GameOverControll) 
+			if (setMaxDistance) 
 			{		//*DISTANCE SCORING SYSTEM
 				if (TempCurDistance > MaxDistance1) {
 					// A new best distance is stored only in Mode 1, and a new best time only in
@@ -224,7 +223,7 @@ public class Desert1 : MonoBehaviour {
 					}
 				}
 			}
-			if (setMaxTime == GameOverControll) 
+			if (setMaxTime) 
 			{
 				if (Survival1 > Survival1Max) 
 				{

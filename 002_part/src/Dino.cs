@@ -353,7 +353,6 @@ public class Dino : MonoBehaviour {
 	
 	public virtual void FixedUpdate () {
 
-		bool cond0 = true;
 
 		// The level is worked out from the saved lifetime distance plus this run's distance. For
 		// example, TDT1 950 plus Distance4 60 gives 1010, which lies between D4 and D5 and so
@@ -370,7 +369,7 @@ public class Dino : MonoBehaviour {
 
 		// This runs every physics step while SetGameOver is set. Each mode branch of GameOver
 		// clears it before yielding, so one step starts one coroutine.
-		if (SetGameOver == cond0)
+		if (SetGameOver)
 			StartCoroutine (GameOver());
 
 
@@ -400,7 +399,7 @@ public class Dino : MonoBehaviour {
 		kj.AddForce(transform.right * flyForce4);
 
 
-		if (flyTouch == cond0 || Input.GetKey("q")){
+		if (flyTouch || Input.GetKey("q")){
 			kj.AddForce(transform.up * liftForce4);
 
 			dnWings1.SetBool("Flap", true);
@@ -420,7 +419,7 @@ public class Dino : MonoBehaviour {
 
 		}
 		
-		if (jetTouch == cond0 || Input.GetKey("d")){
+		if (jetTouch || Input.GetKey("d")){
 			if (curJet > 0){
 
 				if (canJetNoise == true)
@@ -461,7 +460,7 @@ public class Dino : MonoBehaviour {
 		}
 	
 		
-		if (Input.GetKey("space") && Time.time > nextfire || shootTouch == cond0 && !(Time.time <= nextfire))
+		if (Input.GetKey("space") && Time.time > nextfire || shootTouch && !(Time.time <= nextfire))
 		{
 			
 			// The cooldown is measured from the shot just taken. With firerate 0.7, shots are at
@@ -504,7 +503,7 @@ public class Dino : MonoBehaviour {
 		
 		
 
-		if (Desert1.DesertLoaded == cond0 && IncreaseDistance == cond0)
+		if (Desert1.DesertLoaded && IncreaseDistance)
 		{
 			// Distance counts only while IncreaseDistance is set, and world units are divided by
 			// 10. Moving 5 units adds 0.5.
@@ -551,11 +550,11 @@ public class Dino : MonoBehaviour {
 
 		// setDnLevelUp clears dnLevelUp and updates startdnLevel before its first yield. This
 		// means only one coroutine starts per change.
-		if (dnLevelUp == cond0)
+		if (dnLevelUp)
 			StartCoroutine(setDnLevelUp());
 
 		if (GameOver4 == false){
-			if ((BossG.stopChar == cond0 || BossP.stopChar == cond0 || BossB.stopChar == cond0 || BossR.stopChar == cond0) && Invincible.InvMode == false){
+			if ((BossG.stopChar || BossP.stopChar || BossB.stopChar || BossR.stopChar) && Invincible.InvMode == false){
 
 				// This halves horizontal speed on every step that a boss holds the character. Over
 				// a few steps the character comes almost to a stop, and both forward forces are
@@ -591,11 +590,11 @@ public class Dino : MonoBehaviour {
 
 			}//normalBars
 
-			if (Invincible.InvMode == cond0){
+			if (Invincible.InvMode){
 				flyForce4 = 50;
 			}
 
-			if (Invincible.AfterBurn == cond0){
+			if (Invincible.AfterBurn){
 				// Afterburn keeps 98% of horizontal speed per step. After 50 steps, about 36% of
 				// the speed is left.
 				float newVx = kj.velocity.x * 0.98f;//process velocity.x
@@ -616,7 +615,7 @@ public class Dino : MonoBehaviour {
 
 
 
-		if (Perks.Health == cond0)
+		if (Perks.Health)
 			healthPerk();
 
 		// The bar is given the fraction computed on the previous step, then the fraction is
@@ -640,7 +639,7 @@ public class Dino : MonoBehaviour {
 			TimeCounter += Time.deltaTime;
 
 
-		if (LifeContinue.Continue == cond0)
+		if (LifeContinue.Continue)
 			WatchLife();
 
 	}
@@ -688,12 +687,11 @@ public class Dino : MonoBehaviour {
 	
 	public virtual IEnumerator OnTriggerEnter2D (Collider2D other){
 
-		bool cond1 = true;
 		
 		if (other.gameObject.name == "Floor"){
 			// The first floor contact ends the entrance. It restores drag and gravity, levels the
 			// body and kicks it upward with a force of 1250.
-			if (Entrance == cond1){
+			if (Entrance){
 				Entrance = false;
 				EntryFire.SetActive(false);
 				kj.drag = 1;
@@ -709,7 +707,7 @@ public class Dino : MonoBehaviour {
 
 			// AllowScrape is set true only in OnTriggerExit2D, so scraping starts only after the
 			// character has left the floor once.
-			if (AllowScrape == cond1){
+			if (AllowScrape){
 				AudioScrape.Play();
 				floorScraping = true;
 				hitEyes.SetActive(true);
@@ -831,7 +829,6 @@ public class Dino : MonoBehaviour {
 
 	public virtual IEnumerator GameOver() {
 
-		bool cond2 = true;
 
 
 		if (Mode == 1){
@@ -844,7 +841,7 @@ public class Dino : MonoBehaviour {
 			yield return new WaitForSeconds(0.1f);
 			// While the continue panel is waiting and a life offer is allowed, the coroutine holds
 			// for about as long as the 3-second continue timer.
-			if (LifeContinue.shouldWait == cond2 && canLife == cond2)
+			if (LifeContinue.shouldWait && canLife)
 				yield return new WaitForSeconds(3.1f);
 
 			// The run ends if the timer ran out, no wait was requested, or this was the second

@@ -117,10 +117,9 @@ public class DnSkins : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		bool flag = true;
-		if (Perks.ghost == flag || Dino.GameOver4 == flag)
+		if (Perks.ghost || Dino.GameOver4)
 		{
-			if (canWhite == flag)
+			if (canWhite)
 			{
 				dnWhite();
 			}
@@ -130,7 +129,7 @@ public class DnSkins : MonoBehaviour
 		if (!Perks.ghost && !Dino.GameOver4)
 		{
 			canWhite = true;
-			if (canSkin == flag)
+			if (canSkin)
 			{
 				if (Skin == 0)
 				{

@@ -35,7 +35,6 @@ public class GameOverScreen : MonoBehaviour {
 	{
 	// canDouble is compared against this local true. Once the doubled value is shown, DisplayCoins
 	// is no longer called.
-	var canDoubleb = true;
 
 		DistanceShuffleUI.text = Shuffle1.ToString ();
 		// The real distance text is set every frame, even while it is hidden behind the shuffle.
@@ -159,7 +158,7 @@ public class GameOverScreen : MonoBehaviour {
 		}
 		
 		CoinsShuffleUI.text = Shuffle2.ToString ();
-		if (canDouble == canDoubleb) {
+		if (canDouble) {
 				// Once the doubled total has been shown, canDouble is false and the display stops
 				// refreshing.
 				DisplayCoins ();
@@ -214,8 +213,7 @@ public class GameOverScreen : MonoBehaviour {
 
 	public void DisplayCoins () 
 	{
-	var truth = true;
-			if (LifeContinue.Double == truth) 
+			if (LifeContinue.Double) 
 			{
 				canDouble = false;
 				// Doubling only changes the displayed text; Points.Score itself is left unchanged.

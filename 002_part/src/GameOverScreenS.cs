@@ -44,7 +44,6 @@ public class GameOverScreenS : MonoBehaviour {
 		var PGa = Points.Score;
 		var TPGa = Points.TotalScore;
 
-		var canDoubleb = true;
 
 
 		if (LuckyNumber == 1 && HZIncentivizedAd.IsAvailable ("Double")) 
@@ -60,7 +59,7 @@ public class GameOverScreenS : MonoBehaviour {
 		DistanceShuffleUI.text = (Shuffle1.ToString() + ":" + Shuffle1.ToString());
 		Shuffle1 = Random.Range (10, 99);
 		CoinsShuffleUI.text = Shuffle2.ToString ();
-		if (canDouble == canDoubleb) 
+		if (canDouble) 
 		{
 			DisplayCoins ();
 		}
@@ -113,8 +112,7 @@ public class GameOverScreenS : MonoBehaviour {
 
 	public void DisplayCoins () 
 	{
-	var truex = true;
-		if (Double == truex)			 // Check if the play saw the video to keep the score doubled
+		if (Double)			 // Check if the play saw the video to keep the score doubled
 		{
 			canDouble = false;
 			CoinsUI.text = (Points.Score * 2).ToString ("0");		

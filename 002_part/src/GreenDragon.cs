@@ -302,7 +302,6 @@ canLife = true;
 	}
 
     public void FixedUpdate () {
-const bool isTrue = true;
 				TDT2 = TDT1 + Distance1;
 		// finalHealth blocks a new game-over while one is already running or a continue is
 		// pending. Without it, this would fire again every step while health sits at zero.
@@ -312,7 +311,7 @@ SetGameOver = true;
 }
 // GameOver clears SetGameOver before its first yield, so this starts the coroutine only once per
 // death even though FixedUpdate runs repeatedly.
-if (SetGameOver == isTrue) StartCoroutine(GameOver());
+if (SetGameOver) StartCoroutine(GameOver());
 
 calcHealth = gdhealth / maxHealth;
 healthBar.fillAmount = calcHealth;
@@ -330,7 +329,7 @@ speedBar.fillAmount = speedCalc;
 if  (!(curJet >= 0)) curJet = 0;
 if (!(curJet <= 100)) curJet = 100;
 				le.AddForce (transform.right * flyForce1);
-if (flyTouch == isTrue || Input.GetKey(KeyCode.Q)) {
+if (flyTouch || Input.GetKey(KeyCode.Q)) {
 le.AddForce (transform.up * liftForce1);
 gdWings1.SetBool("Flap", true);
 } else {
@@ -340,7 +339,7 @@ JetSmokeAnim.SetBool("JetSmokeIn", false);
 IncreaseDistance = true;
 jetInUse = false;
 }
-if (jetTouch == isTrue || Input.GetKey(KeyCode.D)) {
+if (jetTouch || Input.GetKey(KeyCode.D)) {
 if (!(curJet <= 0)) {
 if(canJetNoise) JetNoise();
 le.AddForce (transform.right * jetForce1);
@@ -375,7 +374,7 @@ GameObject bullet5;
 GameObject bullet14;
 // nextfire gates both keyboard and touch firing, so holding both still fires at most once per
 // firerate.
-if ((Input.GetKey(KeyCode.Space) && Time.time > nextfire) || (shootTouch == isTrue && Time.time > nextfire)) 
+if ((Input.GetKey(KeyCode.Space) && Time.time > nextfire) || (shootTouch && Time.time > nextfire)) 
 			 {nextfire = Time.time + firerate;
 			if (gdFP == 0) {
 			AudioShoot1.Play();
@@ -406,7 +405,7 @@ if ((Input.GetKey(KeyCode.Space) && Time.time > nextfire) || (shootTouch == isTr
 			}
 // Distance counts only once the desert level is loaded. Moved units are divided by 10, so 50 units
 // of travel adds 5.
-if (Desert1.DesertLoaded == isTrue && IncreaseDistance == isTrue) {
+if (Desert1.DesertLoaded && IncreaseDistance) {
 Distance1 = Distance1 + Vector3.Distance(transform.position, lastPosition1) / 10;
 lastPosition1 = (transform.position);
 }
@@ -428,7 +427,7 @@ if (!(TDT2 <= D10)) gdLevel = 10;
 // The level saved at Awake is compared each step, so any change fires one level-up. setGdLevelUp
 // syncs startgdLevel at once, so the coroutine starts only once per change.
 if (startgdLevel != gdLevel) gdLevelUp = true;
-if (gdLevelUp == isTrue) StartCoroutine(setGdLevelUp());
+if (gdLevelUp) StartCoroutine(setGdLevelUp());
 float slowedX;
 Vector2 slowedVelocity;
 float normalX;
@@ -438,7 +437,7 @@ Vector2 burnVelocity;
 if (!GameOver1) {
 				// While any boss holds the player, horizontal speed halves every step and forward
 				// and jet forces are zeroed. Invincibility overrides this.
-				if (BossG.stopChar == isTrue || BossP.stopChar == isTrue || BossB.stopChar == isTrue || BossR.stopChar == isTrue) if (!Invincible.InvMode) {
+				if (BossG.stopChar || BossP.stopChar || BossB.stopChar || BossR.stopChar) if (!Invincible.InvMode) {
 slowedX = le.velocity.x * 0.5f;
 slowedVelocity = le.velocity;
 float slowedXValue;
@@ -461,9 +460,9 @@ flyForce1 = normalFlyForce;
 jetForce1 = normalJetForce;
 liftForce1 = (int) normalLiftForce;
 }
-if (Invincible.InvMode == isTrue) flyForce1 = 50;
+if (Invincible.InvMode) flyForce1 = 50;
 // Afterburn bleeds 2 percent of horizontal speed each step.
-if (Invincible.AfterBurn == isTrue) {
+if (Invincible.AfterBurn) {
 burnX = le.velocity.x * 0.98f;
 burnVelocity = le.velocity;
 float burnXValue;
@@ -472,7 +471,7 @@ Vector2 appliedBurnVelocity;
 le.velocity = appliedBurnVelocity = burnVelocity;
 }
 }
-if (Perks.Health == isTrue) healthPerk();
+if (Perks.Health) healthPerk();
 if (StartCounting && Mode == 2) {
 // The fill uses last step's value, so the bar trails the counter by one step. 60 is the starting
 // count set in Start.
@@ -489,7 +488,7 @@ gdhealth = 0;
 }
 if (StartCounting && Mode == 3 && !GameOver1) TimeCounter += Time.deltaTime;
 // This is a continue granted from outside. WatchLife clears the flag so it is applied only once.
-if (LifeContinue.Continue == isTrue) WatchLife();
+if (LifeContinue.Continue) WatchLife();
 				}
 	/// <summary>
 	/// As a coroutine, the face change can wait 0.5 seconds before going back to normal.
@@ -534,11 +533,10 @@ normalMouth.SetActive(true);
 	}
 
 	public IEnumerator  OnTriggerEnter2D (Collider2D other) {
-const bool isTrue = true;
 		if (other.gameObject.name == "Floor") {
 		// The first floor contact ends the entrance dive. It restores normal drag and gravity,
 		// levels the body and kicks it upward.
-		if (Entrance == isTrue) {
+		if (Entrance) {
 		Entrance = false;
 		EntryFire.SetActive(false);
 		le.drag = 1;
@@ -553,7 +551,7 @@ eyeShadow.SetActive (true);
 }
 		// AllowScrape is set only on leaving the floor, so the landing from the entrance plays no
 		// scrape sound.
-		if (AllowScrape == isTrue) {
+		if (AllowScrape) {
 		AudioScrape.Play();
 				floorScraping = true;
 hitEyes.SetActive (true);
@@ -638,7 +636,6 @@ floorScraping = false;
     }
 
     public IEnumerator GameOver() {
-        const bool isTrue = true;
         if (Mode == 1) {
             SetGameOver = false;
             finalHealth = true;
@@ -646,7 +643,7 @@ floorScraping = false;
             yield return new WaitForSeconds(0.1f);
             // The extra 3.1 seconds outlasts the 3-second LifeConTime, so a continue chosen during
             // the wait restores health before the end check below.
-            if (LifeContinue.shouldWait == isTrue && canLife == isTrue) yield return new WaitForSeconds(3.1f);
+            if (LifeContinue.shouldWait && canLife) yield return new WaitForSeconds(3.1f);
             // The run ends only if the countdown ran out, no waiting was requested, or the one
             // allowed continue was already used.
             if (LifeContinue.LifeConTime <= 0 || !LifeContinue.shouldWait || !canLife) {

@@ -88,7 +88,6 @@ public class Invincible : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool isTrue = true;
         // The boost meter runs only when Mode is 1; in any other mode this method does nothing.
         if (Mode == 1)
         {
@@ -106,7 +105,7 @@ public class Invincible : MonoBehaviour
             // the full sound plays once until the meter empties again.
             if (!(Fill < 1) && !InvMode)
             {
-                if (canPlayInvFull == isTrue)
+                if (canPlayInvFull)
                 {
                     playInvFull();
                 }
@@ -116,7 +115,7 @@ public class Invincible : MonoBehaviour
                 PurpGlow.SetActive(true);
                 ButtonAnim.SetBool("ButtonPump", true);
             }
-            if (CoolDown == isTrue)
+            if (CoolDown)
             {
                 // The drain is a fixed amount per frame, not scaled by time, so its speed depends
                 // on the frame rate.
@@ -129,7 +128,7 @@ public class Invincible : MonoBehaviour
                 PurpGlow.SetActive(false);
                 ButtonAnim.SetBool("ButtonPump", false);
             }
-            if (InvMode == isTrue)
+            if (InvMode)
             {
                 InvTime -= Time.deltaTime;
                 // Fill falls from 1 to 0 as InvTime runs out, for example 2 seconds left out of 4
@@ -153,10 +152,8 @@ public class Invincible : MonoBehaviour
     }
     public virtual void onGo()
     {
-        bool isTrue = default(bool);
-        isTrue = true;
         // Has no effect unless the meter is full and armed.
-        if (GoReady == isTrue)
+        if (GoReady)
         {
             AudioInvGo.Play();
             InvMode = true;

@@ -372,8 +372,6 @@ public class Menu1 : MonoBehaviour
 	public void UpdateScroll ()
 	{
 	
-		// x is always true, so "unlocked == x" reads as "unlocked".
-		bool x = true;
 		TempScroll = scrollPlus;
 		TempChar = character;
 		if (MenuScore >= price) {
@@ -487,7 +485,7 @@ public class Menu1 : MonoBehaviour
 				unlocked = true;
 			if (unlocked == false)
 				levelNeeded.SetActive (true);
-			if (unlocked == x)
+			if (unlocked)
 				levelNeeded.SetActive (false);
 
 			// These blocks run in order and later ones override earlier ones. A purchased flag of
@@ -501,7 +499,7 @@ public class Menu1 : MonoBehaviour
 				Customize.SetActive(false);
 			}
 
-			if ((unlocked == x) && (Char2Purchased == 0)) {
+			if (unlocked && (Char2Purchased == 0)) {
 				buyButton.SetActive (true);
 				block.SetActive (true);
 				podR.SetActive(true);
@@ -592,7 +590,7 @@ public class Menu1 : MonoBehaviour
 				unlocked = true;
 			if (unlocked == false)
 				levelNeeded.SetActive (true);
-			if (unlocked == x)
+			if (unlocked)
 				levelNeeded.SetActive (false);
 
 			
@@ -605,7 +603,7 @@ public class Menu1 : MonoBehaviour
 				Customize.SetActive(false);
 			}
 			
-			if ((unlocked == x) && (Char3Purchased == 0)) {
+			if (unlocked && (Char3Purchased == 0)) {
 				buyButton.SetActive (true);
 				block.SetActive (true);
 				podR.SetActive(true);
@@ -695,7 +693,7 @@ public class Menu1 : MonoBehaviour
 				unlocked = true;
 			if (unlocked == false)
 				levelNeeded.SetActive (true);
-			if (unlocked == x)
+			if (unlocked)
 				levelNeeded.SetActive (false);
 
 			if (unlocked == false) {
@@ -707,7 +705,7 @@ public class Menu1 : MonoBehaviour
 				Customize.SetActive(false);
 			}
 			
-			if ((unlocked == x) && (Char4Purchased == 0)) {
+			if (unlocked && (Char4Purchased == 0)) {
 				buyButton.SetActive (true);
 				block.SetActive (true);
 				podR.SetActive(true);
@@ -797,7 +795,7 @@ public class Menu1 : MonoBehaviour
 				unlocked = true;
 			if (unlocked == false)
 				levelNeeded.SetActive (true);
-			if (unlocked == x)
+			if (unlocked)
 				levelNeeded.SetActive (false);
 			
 			if (unlocked == false) {
@@ -809,7 +807,7 @@ public class Menu1 : MonoBehaviour
 				Customize.SetActive(false);
 			}
 			
-			if ((unlocked == x) && (Char5Purchased == 0)) {
+			if (unlocked && (Char5Purchased == 0)) {
 				buyButton.SetActive (true);
 				block.SetActive (true);
 				podR.SetActive(true);
@@ -899,7 +897,7 @@ public class Menu1 : MonoBehaviour
 				unlocked = true;
 			if (unlocked == false)
 				levelNeeded.SetActive (true);
-			if (unlocked == x)
+			if (unlocked)
 				levelNeeded.SetActive (false);
 			
 			if (unlocked == false) {
@@ -911,7 +909,7 @@ public class Menu1 : MonoBehaviour
 				Customize.SetActive(false);
 			}
 			
-			if ((unlocked == x) && (Char6Purchased == 0)) {
+			if (unlocked && (Char6Purchased == 0)) {
 				buyButton.SetActive (true);
 				block.SetActive (true);
 				podR.SetActive(true);

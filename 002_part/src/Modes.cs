@@ -81,10 +81,9 @@ public class Modes : MonoBehaviour
 	public virtual void Update(){
 		
 		
-		bool show = true;
 		// Availability is polled every frame. Once a reward is granted, showExtraBlock keeps the
 		// offer hidden for the rest of this scene.
-		if (HZIncentivizedAd.IsAvailable("PreDash") && showExtraBlock == show){
+		if (HZIncentivizedAd.IsAvailable("PreDash") && showExtraBlock){
 			ExtraBlock.SetActive(true);
 		}else{
 			ExtraBlock.SetActive(false);

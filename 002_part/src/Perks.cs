@@ -71,14 +71,13 @@ public class Perks : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool isTrue = true;
 		this.perkUI.text = Perks.perk.ToString();
 		this.LivesContinueUI.text = Perks.Lives.ToString();
 		// Fill ratio for the timer bar, e.g. 6 s left of 10 s gives 0.6; if maxTime is still 0
 		// before the first power, this divides by zero.
 		Perks.perkTimerCalc = this.perkTimer / this.maxTime;
 		this.timerBar.fillAmount = Perks.perkTimerCalc;
-		if ((this.count == isTrue))
+		if (this.count)
 		{
 			this.perkTimer -= Time.deltaTime;
 		}
@@ -92,7 +91,7 @@ public class Perks : MonoBehaviour
 		{
 			this.perkTimer = this.maxTime;
 		}
-		if ((this.shrink == isTrue))
+		if (this.shrink)
 		{
 			// Every object tagged "Clone" is looked up each frame, so obstacles spawned mid-power
 			// also shrink.
@@ -114,13 +113,12 @@ public class Perks : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
 	{
-		bool isTrue = true;
 		if ((other.gameObject.name == "?"))
 		{
 			GameObject.Destroy(other.gameObject);
 			// Reads the shared flag PerksAnim clears, so both scripts see the same pickup as
 			// accepted or ignored.
-			if (PerksAnim.allowToPerk == isTrue)
+			if (PerksAnim.allowToPerk)
 			{
 				// Waits one step so PerksAnim's handler for the same collision can read
 				// allowToPerk as true before it is cleared here.

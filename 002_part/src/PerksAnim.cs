@@ -85,12 +85,11 @@ public class PerksAnim : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
 	{
-		bool isTrue = true;
 		if ((other.gameObject.name == "?"))
 		{
 			// allowToPerk stays true here because Perks waits a step before clearing it, so the
 			// reel starts on the same hit.
-			if ((PerksAnim.allowToPerk == isTrue))
+			if (PerksAnim.allowToPerk)
 			{
 				this.AudioPerkHit.Play();
 				this.AudioPerkIn.Play();

@@ -102,7 +102,6 @@ public class Points : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool isTrue = true;
 		this.ScoreUI.text = Points.Score.ToString();
 		this.Score2UI.text = Points.Score.ToString();
 		this.TotalScoreUI.text = Points.TotalScore.ToString();
@@ -113,7 +112,7 @@ public class Points : MonoBehaviour
 		this.HighScore2UI.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", Points.HighScore.ToString("0"));
 		// Runs every frame while any character's game-over flag is set, so the saves and panels
 		// below repeat each frame.
-		if (((((GreenDragon.GameOver1 == isTrue) || (BlueBob.GameOver2 == isTrue)) || (RedDragon.GameOver3 == isTrue)) || (Dino.GameOver4 == isTrue)) || (YG.GameOver5 == isTrue) || (Cyan.GameOver6 == isTrue))
+		if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3 || Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6)
 		{
 			// High score is only kept in mode 2.
 			if (((Points.HighScore < Points.PlayerScore) && (this.Mode == 2)))
@@ -194,7 +193,6 @@ public class Points : MonoBehaviour
 
 	public virtual void OnTriggerEnter2D(Collider2D other)
 	{
-		bool isTrue = true;
 		if ((other.gameObject.name == "Coin"))
 		{
 			this.AudioCoin.Play();
@@ -211,7 +209,7 @@ public class Points : MonoBehaviour
 				YG.curJet += 2;
 				Cyan.curJet += 2;
 			}
-			if ((Perks.doubleUp == isTrue))
+			if (Perks.doubleUp)
 			{
 				Points.Score += 2;
 				GameObject.Destroy(other.gameObject);
@@ -222,7 +220,7 @@ public class Points : MonoBehaviour
 				YG.curJet += 4;
 				Cyan.curJet += 4;
 			}
-			if ((Perks.tripleUp == isTrue))
+			if (Perks.tripleUp)
 			{
 				Points.Score += 3;
 				GameObject.Destroy(other.gameObject);

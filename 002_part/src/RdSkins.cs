@@ -64,10 +64,9 @@ public class RdSkins : MonoBehaviour
     }
     public virtual void Update()
     {
-        var a = true;
         // Whitening runs only once while ghost or game over lasts. canSkin is set so that the skin
         // comes back after the state clears.
-        if (Perks.ghost == a || RedDragon.GameOver3 == a) { if (canWhite == a) rdWhite(); canSkin = true; }
+        if (Perks.ghost || RedDragon.GameOver3) { if (canWhite) rdWhite(); canSkin = true; }
         // Normal play requires both conditions to be false. If either is still true, the white
         // look stays.
         if ((Perks.ghost == false) && (RedDragon.GameOver3 == false))
@@ -77,7 +76,7 @@ public class RdSkins : MonoBehaviour
             canWhite = true;
             // The skin is reapplied only once after leaving the white state, because every rdSkin
             // method clears canSkin, as does Skin 0 when it puts back the scene's colours.
-            if (canSkin == a)
+            if (canSkin)
             {
                 if (Skin == 0) { canSkin = false; for (int i = 0; i < parts.Length; i++) parts[i].color = authored[i]; }
                 if (Skin == 1) rdSkin1();

@@ -346,7 +346,6 @@ public class RedDragon : MonoBehaviour
 	
 	public virtual void  FixedUpdate()
 	{
-		var trueValue = true;
 		TDT2 = TDT1 + Distance3;
 		// finalHealth stops the game-over coroutine from restarting every step once it has begun.
 		// The continue options clear finalHealth again.
@@ -355,7 +354,7 @@ public class RedDragon : MonoBehaviour
 			rdhealth = 0;
 			SetGameOver = true;
 		}
-		if (SetGameOver == trueValue)
+		if (SetGameOver)
 		{
 			StartCoroutine(GameOver());
 		}
@@ -378,7 +377,7 @@ public class RedDragon : MonoBehaviour
 			curJet = 100;
 		}
 		lz.AddForce(transform.right * flyForce3);
-		if (flyTouch == trueValue || Input.GetKey(KeyCode.Q))
+		if (flyTouch || Input.GetKey(KeyCode.Q))
 		{
 			lz.AddForce(transform.up * liftForce3);
 			rdWings1.SetBool("Flap", true);
@@ -394,7 +393,7 @@ public class RedDragon : MonoBehaviour
 			IncreaseDistance = true;
 			jetInUse = false;
 		}
-		if (jetTouch == trueValue || Input.GetKey(KeyCode.D))
+		if (jetTouch || Input.GetKey(KeyCode.D))
 		{
 			if (!(curJet <= 0))
 			{
@@ -435,7 +434,7 @@ public class RedDragon : MonoBehaviour
 		}
 		// Keyboard and touch fire share nextfire, so together they cannot fire faster than
 		// firerate.
-		if (Input.GetKey(KeyCode.Space) && Time.time > nextfire || (shootTouch == trueValue && !(Time.time <= nextfire)))
+		if (Input.GetKey(KeyCode.Space) && Time.time > nextfire || (shootTouch && !(Time.time <= nextfire)))
 		{
 			nextfire = Time.time + firerate;
 			if (rdFP == 0)
@@ -469,7 +468,7 @@ public class RedDragon : MonoBehaviour
 				canShootAnim = false;
 			}
 		}
-		if (Desert1.DesertLoaded == trueValue && IncreaseDistance == trueValue)
+		if (Desert1.DesertLoaded && IncreaseDistance)
 		{
 			// One distance unit is 10 world units travelled. Distance only counts once the desert
 			// is loaded, and lastPosition3 stays fixed until then.
@@ -532,7 +531,7 @@ public class RedDragon : MonoBehaviour
 		{
 			rdLevelUp = true;
 		}
-		if (rdLevelUp == trueValue)
+		if (rdLevelUp)
 		{
 			StartCoroutine(setRdLevelUp());
 		}
@@ -540,7 +539,7 @@ public class RedDragon : MonoBehaviour
 		{
 			// While any boss holds the character, horizontal speed halves on every physics step
 			// and the forward forces are zeroed. Invincibility overrides this.
-			if (BossG.stopChar == trueValue || BossP.stopChar == trueValue || BossB.stopChar == trueValue || BossR.stopChar == trueValue)
+			if (BossG.stopChar || BossP.stopChar || BossB.stopChar || BossR.stopChar)
 			{
 				if (!Invincible.InvMode)
 				{
@@ -568,11 +567,11 @@ public class RedDragon : MonoBehaviour
 				jetForce3 = normalJetForce;
 				liftForce3 = (int)normalLiftForce;
 			}
-			if (Invincible.InvMode == trueValue)
+			if (Invincible.InvMode)
 			{
 				flyForce3 = 50;
 			}
-			if (Invincible.AfterBurn == trueValue)
+			if (Invincible.AfterBurn)
 			{
 				float dampedX;
 				Vector2 dampedVelocity;
@@ -592,7 +591,7 @@ public class RedDragon : MonoBehaviour
 				transform.parent = gameObject.transform;
 			}
 		}
-		if (Perks.Health == trueValue)
+		if (Perks.Health)
 		{
 			healthPerk();
 		}
@@ -616,7 +615,7 @@ public class RedDragon : MonoBehaviour
 		{
 			TimeCounter += Time.deltaTime;
 		}
-		if (LifeContinue.Continue == trueValue)
+		if (LifeContinue.Continue)
 		{
 			WatchLife();
 		}
@@ -668,12 +667,11 @@ public class RedDragon : MonoBehaviour
 	
 	public virtual IEnumerator OnTriggerEnter2D( Collider2D other)
 	{
-		var trueValue = true;
 		if (other.gameObject.name == "Floor")
 		{
 			// The first floor touch ends the entrance dive. It restores drag and gravity, levels
 			// the body and kicks it upward.
-			if (Entrance == trueValue)
+			if (Entrance)
 			{
 				Entrance = false;
 				EntryFire.SetActive(false);
@@ -688,7 +686,7 @@ public class RedDragon : MonoBehaviour
 			}
 			// AllowScrape becomes true only after the first exit from the floor, so the entrance
 			// landing does not count as scraping.
-			if (AllowScrape == trueValue)
+			if (AllowScrape)
 			{
 				AudioScrape.Play();
 				floorScraping = true;
@@ -813,7 +811,6 @@ public class RedDragon : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator GameOver()
 	{
-		var trueValue = true;
 		if (Mode == 1)
 		{
 			SetGameOver = false;
@@ -823,7 +820,7 @@ public class RedDragon : MonoBehaviour
 				LifeContinuePanel.SetActive(true);
 			}
 			yield return new WaitForSeconds(0.1f);
-			if (LifeContinue.shouldWait == trueValue && canLife == trueValue)
+			if (LifeContinue.shouldWait && canLife)
 			{
 				// The wait is slightly longer than the 3 s continue timer, so LifeConTime can
 				// reach zero before it is checked.

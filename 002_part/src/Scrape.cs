@@ -20,13 +20,12 @@ public class Scrape : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 
-		bool c = true;
-		if ( ( ( GreenDragon.floorScraping == c ) && character == 1 ) || 
-			( ( BlueBob.floorScraping == c ) && character == 2 ) ||
-			( ( RedDragon.floorScraping == c ) && character == 3 ) ||
-			( ( Dino.floorScraping == c ) && character == 4 ) ||
-			( ( YG.floorScraping == c ) && character == 5 ) ||
-			( ( Cyan.floorScraping == c ) && character == 6 ) )
+		if ( ( GreenDragon.floorScraping && character == 1 ) || 
+			( BlueBob.floorScraping && character == 2 ) ||
+			( RedDragon.floorScraping && character == 3 ) ||
+			( Dino.floorScraping && character == 4 ) ||
+			( YG.floorScraping && character == 5 ) ||
+			( Cyan.floorScraping && character == 6 ) )
 		{			
 			ScrapeAnim.SetBool ("ScrapeIn", true);			
 			ScrapeAnim.SetBool ("ScrapeOut", false);
@@ -34,12 +33,12 @@ public class Scrape : MonoBehaviour {
 		}
 
 		// Only one branch can run per frame, since it tests the same flag as false.
-		if ( ( ( GreenDragon.floorScraping == !c ) && character == 1 ) || 
-			( ( BlueBob.floorScraping == !c ) && character == 2 ) ||
-			( ( RedDragon.floorScraping == !c ) && character == 3 ) ||
-			( ( Dino.floorScraping == !c ) && character == 4 ) ||
-			( ( YG.floorScraping == !c ) && character == 5 ) ||
-			( ( Cyan.floorScraping == !c ) && character == 6 ) )
+		if ( ( !GreenDragon.floorScraping && character == 1 ) || 
+			( !BlueBob.floorScraping && character == 2 ) ||
+			( !RedDragon.floorScraping && character == 3 ) ||
+			( !Dino.floorScraping && character == 4 ) ||
+			( !YG.floorScraping && character == 5 ) ||
+			( !Cyan.floorScraping && character == 6 ) )
 		{
 			ScrapeAnim.SetBool ("ScrapeOut", true);		
 			ScrapeAnim.SetBool ("ScrapeIn", false);			

@@ -24,7 +24,6 @@ public class Start : MonoBehaviour
 
     public void Update()
     {
-        bool yes = true;
         // A new coroutine starts every frame. The velocity below uses positions recorded by
         // earlier coroutines, not the one just started.
         StartCoroutine(curVelocity());
@@ -48,12 +47,12 @@ public class Start : MonoBehaviour
 
         // Both flags set means the direction reversed. This blocks snapping for the rest of this
         // frame.
-        if (movingRight == yes && movingLeft == yes)
+        if (movingRight && movingLeft)
         {
             settling = true;
         }
 
-        if (movingRight == yes && !settling)
+        if (movingRight && !settling)
         {
             if (two.transform.position.x < one.transform.position.x)
             {
@@ -74,7 +73,7 @@ public class Start : MonoBehaviour
 
         // When only two is behind one, only two is snapped. The early return skips the settling
         // reset at the end.
-        if (movingRight == yes && !settling)
+        if (movingRight && !settling)
         {
             if (two.transform.position.x < one.transform.position.x)
             {

@@ -20,31 +20,30 @@ using System;
 		/// barrier is solid again afterwards.
 		/// </summary>
 		public virtual void Update () {
-				bool boolval = true;
 
 				// Numbers 1 to 6 follow the order of the character names the portal accepts.
 				if(character == 1){
-				if(GreenDragon.Entrance == boolval)ot.isTrigger = true;
+				if(GreenDragon.Entrance)ot.isTrigger = true;
 					if(GreenDragon.Entrance == false)ot.isTrigger = false;
 				}
 				if(character == 2){
-					if(BlueBob.Entrance == boolval)ot.isTrigger = true;
+					if(BlueBob.Entrance)ot.isTrigger = true;
 					if(BlueBob.Entrance == false)ot.isTrigger = false;
 				}
 				if(character == 3){
-				if(RedDragon.Entrance == boolval)ot.isTrigger = true;
+				if(RedDragon.Entrance)ot.isTrigger = true;
 					if(RedDragon.Entrance == false)ot.isTrigger = false;
 				}
 				if(character == 4){
-					if(Dino.Entrance == boolval)ot.isTrigger = true;
+					if(Dino.Entrance)ot.isTrigger = true;
 					if(Dino.Entrance == false)ot.isTrigger = false;
 				}
 				if(character == 5){
-				if(YG.Entrance == boolval)ot.isTrigger = true;
+				if(YG.Entrance)ot.isTrigger = true;
 					if(YG.Entrance == false)ot.isTrigger = false;
 				}
 				if(character == 6){
-					if(Cyan.Entrance == boolval)ot.isTrigger = true;
+					if(Cyan.Entrance)ot.isTrigger = true;
 					if(Cyan.Entrance == false)ot.isTrigger = false;
 				}
 

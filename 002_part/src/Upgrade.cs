@@ -24,7 +24,6 @@ public class Upgrade : MonoBehaviour
 
     public void Update()
     {
-        bool yes = true;
         // A new coroutine starts every frame. The velocity below uses positions recorded by
         // earlier coroutines.
         StartCoroutine(curVelocity());
@@ -48,12 +47,12 @@ public class Upgrade : MonoBehaviour
 
         // Both flags set means the direction reversed. This blocks snapping for the rest of this
         // frame.
-        if (movingRight == yes && movingLeft == yes)
+        if (movingRight && movingLeft)
         {
             settling = true;
         }
 
-        if (movingLeft == yes && !settling)
+        if (movingLeft && !settling)
         {
             if (two.transform.position.x > three.transform.position.x)
             {
@@ -74,7 +73,7 @@ public class Upgrade : MonoBehaviour
 
         // When only two is past three, only two is snapped. The early return skips the settling
         // reset at the end.
-        if (movingLeft == yes && !settling)
+        if (movingLeft && !settling)
         {
             if (two.transform.position.x > three.transform.position.x)
             {

@@ -669,7 +669,6 @@ public class Upgrade1 : MonoBehaviour
 	/// the bars, picks the next tier for the selected category, then sets the buy controls.
 	/// </summary>
 	public virtual void  Update (){
-		bool x = true;
 
 
 		character = PlayerPrefs.GetInt ("character");
@@ -1083,7 +1082,7 @@ public class Upgrade1 : MonoBehaviour
 
 			// This block runs only when character is 1; for any other character the category
 			// panels, price text and max-level state keep whatever was set on an earlier frame.
-			if (maxLevelReached == x){
+			if (maxLevelReached){
 				// The button is turned back on only by the checks further down, and only when
 				// maxLevelReached is false.
 				buyButton.SetActive(false);
@@ -1117,7 +1116,7 @@ public class Upgrade1 : MonoBehaviour
 			  
 		       // Green and red are decided on money alone once the level is met; when the level is
 		       // not met, the block below hides the buy button whatever the score.
-		       if (GotMoney == x && unlocked == x) {
+		       if (GotMoney && unlocked) {
 
                     if (maxLevelReached == false) buyButton.SetActive(true);
                     buyGreen.SetActive(true);
@@ -1126,7 +1125,7 @@ public class Upgrade1 : MonoBehaviour
 
                 }
 
-                if (GotMoney == false && unlocked == x) {
+                if (GotMoney == false && unlocked) {
 
 
 

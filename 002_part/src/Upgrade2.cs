@@ -693,7 +693,6 @@ public class Upgrade2 : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool trueValue = true;
         character = PlayerPrefs.GetInt("character");
 
         if (character == 2)
@@ -1105,16 +1104,15 @@ public class Upgrade2 : MonoBehaviour
 
             currentX2UI.text = "Level " + currentX2.ToString();
 
-            // trueValue is a local that is always true, so these two checks split on
-            // maxLevelReached alone. Only the max branch hides buyButton here; the buy-state block
-            // further down decides when it shows again.
-            if (maxLevelReached == trueValue)
+            // Only the max branch hides buyButton here; the buy-state block further down decides
+            // when it shows again.
+            if (maxLevelReached)
             {
                 buyButton.SetActive(false);
                 UpgradeToLevelUI.text = "Max Level Reached";
             }
 
-            if (maxLevelReached != trueValue)
+            if (!maxLevelReached)
             {
                 // Shows the target level. Example: currentX2 2 displays "Level 3".
                 UpgradeToLevelUI.text = "Level " + (currentX2 + 1).ToString();

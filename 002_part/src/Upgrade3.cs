@@ -810,7 +810,6 @@ public class Upgrade3 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
 		character = PlayerPrefs.GetInt("character");
 		if (character == 3)
 		{
@@ -1247,8 +1246,7 @@ public class Upgrade3 : MonoBehaviour
 			// set, so they always agree with the previewed level in the same frame.
 			PriceUI.text = Price.ToString();
 			currentX3UI.text = RuntimeServices.op_Addition("Level ", currentX3.ToString());
-			// flag is always true, so this just tests maxLevelReached.
-			if (maxLevelReached == flag)
+			if (maxLevelReached)
 			{
 				// The buy button is hidden at max level. The checks below show it again only while
 				// maxLevelReached is false.
@@ -1293,7 +1291,7 @@ public class Upgrade3 : MonoBehaviour
 		{
 			// The green and red buy states are exclusive, chosen by money. Both apply only when
 			// the upgrade is unlocked.
-			if (GotMoney == flag && unlocked == flag)
+			if (GotMoney && unlocked)
 			{
 				if (!maxLevelReached)
 				{
@@ -1303,7 +1301,7 @@ public class Upgrade3 : MonoBehaviour
 				buyRed.SetActive(false);
 				levelNeeded.SetActive(false);
 			}
-			if (!GotMoney && unlocked == flag)
+			if (!GotMoney && unlocked)
 			{
 				if (!maxLevelReached)
 				{

@@ -782,7 +782,6 @@ public class Upgrade4 : MonoBehaviour {
 	/// tier.
 	/// </summary>
 	public void Update(){
-		bool x = true;
 		character = PlayerPrefs.GetInt("character");
 		
 		if (character == 4)
@@ -1146,7 +1145,7 @@ public class Upgrade4 : MonoBehaviour {
 			
 			// Hiding the button here is not undone by the GotMoney branches below. They only
 			// reactivate it while maxLevelReached is false.
-			if (maxLevelReached == x){
+			if (maxLevelReached){
 				buyButton.SetActive(false);
 				UpgradeToLevelUI.text = "Max Level Reached";
 			}
@@ -1186,14 +1185,14 @@ public class Upgrade4 : MonoBehaviour {
 		
 		// Green means both affordable and unlocked. Red means unlocked but unaffordable. The level
 		// notice overrides both and hides the buy button.
-		if (GotMoney == x && unlocked == x) {
+		if (GotMoney && unlocked) {
 			if (maxLevelReached == false)
 			buyButton.SetActive(true);
 			buyGreen.SetActive(true);
 			buyRed.SetActive(false);
 			levelNeeded.SetActive(false);
 		}
-		if (GotMoney == false && unlocked == x){
+		if (GotMoney == false && unlocked){
 			if (maxLevelReached == false)
 			buyButton.SetActive(true);
 			buyGreen.SetActive(false);

@@ -677,7 +677,6 @@ public class Upgrade5 : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool x = true;
 
 		// The character is re-read from preferences every frame, so switching characters elsewhere
 		// takes effect without restarting this screen. The panel toggles below run only when the
@@ -1062,7 +1061,7 @@ public class Upgrade5 : MonoBehaviour
 			// Once maxLevelReached is true, the buy button is hidden here every frame. The later
 			// blocks only re-show it while maxLevelReached is false, so at max level it stays
 			// hidden even when the player can afford it and is unlocked.
-			if (maxLevelReached == x) {
+			if (maxLevelReached) {
 								buyButton.SetActive (false);
 								UpgradeToLevelUI.text = "Max Level Reached";
 					} 
@@ -1100,7 +1099,7 @@ public class Upgrade5 : MonoBehaviour
 			// are still recomputed every frame for any character. The three blocks are not
 			// exclusive by accident: unlocked false always wins, because it runs last and hides
 			// the buy button after the earlier blocks may have shown it.
-			if (GotMoney == x && unlocked == x)
+			if (GotMoney && unlocked)
 			{
 				if (maxLevelReached == false)
 				buyButton.SetActive(true);
@@ -1109,7 +1108,7 @@ public class Upgrade5 : MonoBehaviour
 				levelNeeded.SetActive(false);
 			}
 
-			if (GotMoney == false && unlocked == x)
+			if (GotMoney == false && unlocked)
 			{
 				if (maxLevelReached == false)
 				buyButton.SetActive(true);

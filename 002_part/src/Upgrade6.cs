@@ -699,7 +699,6 @@ public class Upgrade6 : MonoBehaviour
 	public void Update ()
 	{
 		//0 to 1; 1 = Max
-		bool targetBool = true;
 
 		// The character is re-read from PlayerPrefs every frame. Everything below that drives this
 		// screen runs only when the character is 6, but the money and level checks further down
@@ -1011,7 +1010,7 @@ public class Upgrade6 : MonoBehaviour
 
 			// Once the max tier is reached the buy button is hidden. The blocks below only turn it
 			// back on while maxLevelReached is false.
-			if (maxLevelReached == targetBool) {
+			if (maxLevelReached) {
 				buyButton.SetActive (false);
 				UpgradeToLevelUI.text = "Max Level Reached";
 			} else if (maxLevelReached == false){
@@ -1040,14 +1039,14 @@ public class Upgrade6 : MonoBehaviour
 		{
 			// Green means affordable and unlocked, and red means unlocked but short of score. In
 			// both cases the button appears only below the max tier.
-			if (GotMoney == targetBool && unlocked == targetBool){
+			if (GotMoney && unlocked){
 				if (maxLevelReached == false) buyButton.SetActive (true);
 				buyGreen.SetActive (true);
 				buyRed.SetActive (false);
 				levelNeeded.SetActive (false);
 			}
 
-			if (GotMoney == false && unlocked == targetBool){
+			if (GotMoney == false && unlocked){
 				if (maxLevelReached == false) buyButton.SetActive (true);
 				buyGreen.SetActive (false);
 				buyRed.SetActive (true);
