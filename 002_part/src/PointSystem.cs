@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityEngine.UI;
 
 [Serializable]
@@ -77,11 +76,11 @@ public class PointSystem : MonoBehaviour
 			Distance += Vector3.Distance(transform.position, lastPosition);
 			lastPosition = transform.position;
 		}
-		PlayerScoreUI.text = RuntimeServices.op_Addition("Score: ", PlayerScore.ToString());
-		TotalScoreUI.text = RuntimeServices.op_Addition("Total Score: ", TotalScore.ToString());
-		TimerUI.text = RuntimeServices.op_Addition("Time: ", Level1A.timer.ToString());
-		DistanceUI.text = RuntimeServices.op_Addition("Distance: ", Distance.ToString());
-		MaxDistanceUI.text = RuntimeServices.op_Addition("Max Distance: ", MaxDistance.ToString());
+		PlayerScoreUI.text = "Score: " + PlayerScore.ToString();
+		TotalScoreUI.text = "Total Score: " + TotalScore.ToString();
+		TimerUI.text = "Time: " + Level1A.timer.ToString();
+		DistanceUI.text = "Distance: " + Distance.ToString();
+		MaxDistanceUI.text = "Max Distance: " + MaxDistance.ToString();
 	}
 
 	public virtual void OnTriggerEnter2D(Collider2D other)

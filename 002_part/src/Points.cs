@@ -6,7 +6,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang;
 using UnityEngine.UI;
 
 /// <summary>
@@ -109,7 +108,7 @@ public class Points : MonoBehaviour
 		this.PlayerScoreUI.text = Points.PlayerScore.ToString("0");
 		this.TotalPlayerScoreUI.text = Points.TotalPlayerScore.ToString();
 		this.HighScoreUI.text = Points.HighScore.ToString("0");
-		this.HighScore2UI.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", Points.HighScore.ToString("0"));
+		this.HighScore2UI.text = "Best: " + Points.HighScore.ToString("0");
 		// Runs every frame while any character's game-over flag is set, so the saves and panels
 		// below repeat each frame.
 		if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3 || Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6)

@@ -1,6 +1,5 @@
 using System;
 
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
@@ -1245,7 +1244,7 @@ public class Upgrade3 : MonoBehaviour
 			// The price label and the money check below both use the Price the branch above just
 			// set, so they always agree with the previewed level in the same frame.
 			PriceUI.text = Price.ToString();
-			currentX3UI.text = RuntimeServices.op_Addition("Level ", currentX3.ToString());
+			currentX3UI.text = "Level " + currentX3.ToString();
 			if (maxLevelReached)
 			{
 				// The buy button is hidden at max level. The checks below show it again only while
@@ -1255,7 +1254,7 @@ public class Upgrade3 : MonoBehaviour
 			}
 			if (!maxLevelReached)
 			{
-				UpgradeToLevelUI.text = RuntimeServices.op_Addition("Level ", (currentX3 + 1).ToString());
+				UpgradeToLevelUI.text = "Level " + (currentX3 + 1).ToString();
 			}
 		}
 		// This clamps ScrollPlus to 0..4, one step per category.
@@ -1317,7 +1316,7 @@ public class Upgrade3 : MonoBehaviour
 			{
 				buyButton.SetActive(false);
 				levelNeeded.SetActive(true);
-				levelNeededUI.text = RuntimeServices.op_Addition("Unlocked at Lv. ", reqLevel.ToString());
+				levelNeededUI.text = "Unlocked at Lv. " + reqLevel.ToString();
 			}
 		}
 	}
