@@ -72,13 +72,13 @@ public class BossB : MonoBehaviour
         // Static, so it is shared with every other script that reads BossB.bossMode and is reset
         // each time a boss starts.
         bossMode = false;
-        bHealth = ((float)20);
+        bHealth = 20f;
         bCurHealth = bHealth;
 
         //random no. between 0.5 - 1 firerate for seconds in btw shooting
         bossFirerate = UnityEngine.Random.Range(0.5f, 1f);
         character = PlayerPrefs.GetInt("character");
-        bossBDamage = ((float)1.5);
+        bossBDamage = 1.5f;
         bossBPoints = 3;
         bossBKillPoints = 12;
 
@@ -194,7 +194,7 @@ public class BossB : MonoBehaviour
         if (!Invincible.InvMode && !Invincible.AfterBurn)
         {
             BossCollider.isTrigger = false;
-            bossBDamage = (float)1.5;
+            bossBDamage = 1.5f;
         }
 
         // Shooting stops for good on any character's game over; the flag is not cleared here.

@@ -19,7 +19,7 @@ public class BossBullet : MonoBehaviour
     {
         // Range with int arguments excludes the upper bound, so speed is -25 to -16; the negative
         // value times Vector2.left moves the bullet right.
-        bossBulletSpeed = (int)(UnityEngine.Random.Range(-25, -15));
+        bossBulletSpeed = UnityEngine.Random.Range(-25, -15);
         bulletCollider = (PolygonCollider2D)GetComponent(typeof(PolygonCollider2D));
         return;
     }
@@ -29,9 +29,7 @@ public class BossBullet : MonoBehaviour
     }
     public virtual void FixedUpdate()
     {
-    	UnityEngine.Transform bulletTransform = transform;
-    	Vector2 vector = Vector2.left * (float)bossBulletSpeed;
-    	bulletTransform.Translate(vector * Time.deltaTime);
+    	transform.Translate(Vector2.left * bossBulletSpeed * Time.deltaTime);
     	// While any of the three protection states is on, the bullet becomes a trigger and passes
     	// through the player without a physical collision.
     	if (Invincible.InvMode || Invincible.AfterBurn || Perks.ghost)

@@ -72,7 +72,7 @@ public class BossG : MonoBehaviour
         // Static, so it is shared with every other script that reads BossG.bossMode and is reset
         // when this boss starts.
         bossMode = false;
-        bHealth = ((float)15);
+        bHealth = 15f;
         bCurHealth = bHealth;
 
         //random no. between 0.2 - 2 firerate for seconds in btw shooting
@@ -190,7 +190,7 @@ public class BossG : MonoBehaviour
         if (!Invincible.InvMode && !Invincible.AfterBurn)
         {
             BossCollider.isTrigger = false;
-            bossGDamage = (float)0.5;
+            bossGDamage = 0.5f;
         }
 
         // Shooting stops for good on any character's game over.

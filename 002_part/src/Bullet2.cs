@@ -26,7 +26,7 @@ public class Bullet2 : MonoBehaviour
     {
         // Character ids 1 to 6 pick the speed source below; any other id leaves bulletSpeed at 0
         // and the bullet stands still.
-        character = (int)(PlayerPrefs.GetInt("character"));
+        character = PlayerPrefs.GetInt("character");
         // Static, so every Awake of this type resets the shared damage value to 2.
         BulletDamage = 2;
         return;
@@ -60,12 +60,12 @@ public class Bullet2 : MonoBehaviour
             bulletSpeed = (int)(Cyan.flyForce6 + 28);
         }
         // Checked every 0.2 seconds instead of every frame to limit the player lookups.
-        InvokeRepeating("BulletCheck", (float)0, 0.2f);
+        InvokeRepeating("BulletCheck", 0f, 0.2f);
         return;
     }
     public virtual void FixedUpdate()
     {
-    	transform.Translate(Vector2.right * (float)bulletSpeed * Time.deltaTime);
+    	transform.Translate(Vector2.right * bulletSpeed * Time.deltaTime);
     	return;
     }
     public virtual void OnCollisionEnter2D(Collision2D other)

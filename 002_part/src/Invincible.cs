@@ -50,9 +50,9 @@ public class Invincible : MonoBehaviour
     public virtual void Awake()
     {
         // The audio sources are created in Awake so they exist before Start can schedule onGo.
-        AudioInvGo = AddAudio(ClipInvGo, false, false, (float)1);
-        AudioInvFull = AddAudio(ClipInvFull, false, false, (float)1);
-        AudioAfterInv = AddAudio(ClipAfterInv, false, false, (float)1);
+        AudioInvGo = AddAudio(ClipInvGo, false, false, 1f);
+        AudioInvFull = AddAudio(ClipInvFull, false, false, 1f);
+        AudioAfterInv = AddAudio(ClipAfterInv, false, false, 1f);
         Fill = 0;
         CoolDown = true;
         AfterBurn = false;
@@ -64,12 +64,12 @@ public class Invincible : MonoBehaviour
     }
     public virtual void Start()
     {
-        Mode = (int)(PlayerPrefs.GetInt("Mode"));
-        hasExtraBoost = (int)(PlayerPrefs.GetInt("hasExtraBoost"));
-        GoLogo.color = new Color(1f, 1f, 1f, (float)0);
-        GoButton.color = new Color(1f, 1f, 1f, (float)0);
-        GoBar.color = new Color(1f, 1f, 1f, (float)0);
-        GoBarBg.color = new Color(1f, 1f, 1f, (float)0);
+        Mode = PlayerPrefs.GetInt("Mode");
+        hasExtraBoost = PlayerPrefs.GetInt("hasExtraBoost");
+        GoLogo.color = new Color(1f, 1f, 1f, 0f);
+        GoButton.color = new Color(1f, 1f, 1f, 0f);
+        GoBar.color = new Color(1f, 1f, 1f, 0f);
+        GoBarBg.color = new Color(1f, 1f, 1f, 0f);
         PurpGlow.SetActive(false);
         // A stored extra boost is used up once, in a Classic run, where the meter runs: the flag is
         // cleared and saved before the run, then Fill is set to full and onGo is called after 3
@@ -82,7 +82,7 @@ public class Invincible : MonoBehaviour
             PlayerPrefs.Save();
             // The delay gives Update a frame to see Fill at 1 and set GoReady, which onGo
             // requires.
-            Invoke("onGo", (float)3);
+            Invoke("onGo", 3f);
         }
         return;
     }
@@ -122,7 +122,7 @@ public class Invincible : MonoBehaviour
                 Fill -= 0.001f;
             }
             // Any fill below 1, including during invincibility, disarms the button.
-            if (Fill != (float)1)
+            if (Fill != 1f)
             {
                 GoReady = false;
                 PurpGlow.SetActive(false);
@@ -175,7 +175,7 @@ public class Invincible : MonoBehaviour
         AfterBurn = true;
         CanAfterBurn = true;
         AudioAfterInv.Play();
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2f);
         AfterBurn = false;
     }
     public virtual AudioSource AddAudio(AudioClip clip, bool loop, bool playAwake, float vol)

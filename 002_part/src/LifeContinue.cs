@@ -45,8 +45,8 @@ public class LifeContinue : MonoBehaviour
         LifeConCalc = LifeConTime / 3;
         LifeConTime -= Time.deltaTime;
         LifeConTimer.fillAmount = LifeConCalc;
-        PG = (int)Points.Score;
-        TPG = (int)Points.TotalScore;
+        PG = Points.Score;
+        TPG = Points.TotalScore;
         return;
     }
     public virtual void ShowAdContinue()
@@ -79,7 +79,7 @@ public class LifeContinue : MonoBehaviour
     {
         LifeConTime = 3;
         // Int Range excludes 5, so LuckyNumber is 1 to 4, choosing one of four end-of-run offers.
-        LuckyNumber = (int)(UnityEngine.Random.Range(1, 5));
+        LuckyNumber = UnityEngine.Random.Range(1, 5);
         Continue = false;
         Double = false;
         // Each offer appears only if its condition holds; otherwise the blocks keep the state set
@@ -95,7 +95,7 @@ public class LifeContinue : MonoBehaviour
             }
         }
         // The paid continue is offered only when the total score is at least 500.
-        if (Points.TotalScore >= (float)500)
+        if (Points.TotalScore >= 500f)
         {
             if (LuckyNumber == 2)
             {

@@ -19,7 +19,7 @@ public class Menu3 : MonoBehaviour
 	/// </summary>
 	public virtual void Awake(){	
 	//Characters Layout Sound
-	AudioButton = AddAudio(ClipButton,false,false, (float)1);
+	AudioButton = AddAudio(ClipButton,false,false, 1f);
 	}
 
 	public virtual void Start(){

@@ -29,9 +29,9 @@ public class SpeedParallax1 : MonoBehaviour {
 		{
 			// Each step adds the distance scrolled at the current speed: at a velocity x of 10, one
 			// second adds 1 * 10 / 50 = 0.2.
-			offset = new Vector2(offset.x + Time.deltaTime * transform.TransformDirection((Vector3)GreenDragon.velocity).x / 50 , 0);
+			offset = new Vector2(offset.x + Time.deltaTime * transform.TransformDirection(GreenDragon.velocity).x / 50 , 0);
 		}
-		speed = (transform.TransformDirection ((Vector3)GreenDragon.velocity).x / 50);
+		speed = (transform.TransformDirection (GreenDragon.velocity).x / 50);
 
 	}
 }

@@ -336,11 +336,11 @@ public class Upgrade3 : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		AudioArmorUp = (AudioSource)AddAudio(ClipArmorUp, false, false, 1f);
-		AudioPowerUp = (AudioSource)AddAudio(ClipPowerUp, false, false, 1f);
-		AudioJetUp = (AudioSource)AddAudio(ClipJetUp, false, false, 1f);
-		AudioFPUp = (AudioSource)AddAudio(ClipFPUp, false, false, 1f);
-		AudioClick = (AudioSource)AddAudio(ClipClick, false, false, 1f);
+		AudioArmorUp = AddAudio(ClipArmorUp, false, false, 1f);
+		AudioPowerUp = AddAudio(ClipPowerUp, false, false, 1f);
+		AudioJetUp = AddAudio(ClipJetUp, false, false, 1f);
+		AudioFPUp = AddAudio(ClipFPUp, false, false, 1f);
+		AudioClick = AddAudio(ClipClick, false, false, 1f);
 	}
 
 	/// <summary>
