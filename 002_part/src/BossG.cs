@@ -87,7 +87,7 @@ public class BossG : MonoBehaviour
 
         BossGFill = 0.1f;
 
-        //reset the state that BossGDie.js reads to play the death sequence
+        //reset the state that BossGDie reads to play the death sequence
         BossGDie.BossDead = false;
         BossGDie.canDieSequence = true;
 

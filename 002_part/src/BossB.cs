@@ -87,7 +87,7 @@ public class BossB : MonoBehaviour
 
         BossBFill = 0.2f;
 
-        //reset the state that BossBDie.js reads to play the death sequence
+        //reset the state that BossBDie reads to play the death sequence
         BossBDie.BossDead = false;
         BossBDie.canDieSequence = true;
 
