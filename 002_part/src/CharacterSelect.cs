@@ -50,10 +50,10 @@ public class CharacterSelect: MonoBehaviour {
 		{
 			if(one.transform.position.x > two.transform.position.x)
 			{
-			float a = two.transform.position.x;
-			Vector3 b =  one.transform.position;
-			b.x = a;
-			one.transform.position = b;
+			float twoX = two.transform.position.x;
+			Vector3 pos =  one.transform.position;
+			pos.x = twoX;
+			one.transform.position = pos;
 			}
 		}
 		
@@ -61,10 +61,10 @@ public class CharacterSelect: MonoBehaviour {
 		{
 			if(three.transform.position.x < two.transform.position.x)
 			{
-				float c = two.transform.position.x;
-				Vector3 d =  three.transform.position;
-				d.x = c;
-				three.transform.position = d;
+				float twoX = two.transform.position.x;
+				Vector3 pos =  three.transform.position;
+				pos.x = twoX;
+				three.transform.position = pos;
 			}
 		}
 		else settling = false;

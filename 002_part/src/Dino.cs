@@ -560,11 +560,11 @@ public class Dino : MonoBehaviour {
 				// a few steps the character comes almost to a stop, and both forward forces are
 				// zeroed.
 				float newVx = kj.velocity.x * 0.5f;//process velocity.x
-				Vector2 sf;
+				Vector2 vel;
 						
-				sf = kj.velocity;
-				sf.x = newVx;
-				kj.velocity = sf;
+				vel = kj.velocity;
+				vel.x = newVx;
+				kj.velocity = vel;
 
 				flyForce4 = 0;
 				jetForce4 = 0;
@@ -577,11 +577,11 @@ public class Dino : MonoBehaviour {
 			if ((BossG.stopChar == false  && BossP.stopChar == false  && BossB.stopChar == false  && BossR.stopChar == false && Invincible.InvMode == false && Entrance == false && Car.CarMode == false)){
 
 				float newVx = kj.velocity.x * 1;//process velocity.x
-				Vector2 sf;
+				Vector2 vel;
 				
-				sf = kj.velocity;
-				sf.x = newVx;
-				kj.velocity = sf;
+				vel = kj.velocity;
+				vel.x = newVx;
+				kj.velocity = vel;
 				
 				flyForce4 = normalFlyForce;
 				
@@ -598,11 +598,11 @@ public class Dino : MonoBehaviour {
 				// Afterburn keeps 98% of horizontal speed per step. After 50 steps, about 36% of
 				// the speed is left.
 				float newVx = kj.velocity.x * 0.98f;//process velocity.x
-				Vector2 sf;
+				Vector2 vel;
 				
-				sf = kj.velocity;
-				sf.x = newVx;
-				kj.velocity = sf;
+				vel = kj.velocity;
+				vel.x = newVx;
+				kj.velocity = vel;
 			}//slowBars
 
 			if (Car.CarMode == true)

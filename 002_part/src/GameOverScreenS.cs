@@ -41,11 +41,6 @@ public class GameOverScreenS : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		var PGa = Points.Score;
-		var TPGa = Points.TotalScore;
-
-
-
 		if (LuckyNumber == 1 && HZIncentivizedAd.IsAvailable ("Double")) 
 		{
 			DoubleUpBlock.SetActive (true);
@@ -93,8 +88,8 @@ public class GameOverScreenS : MonoBehaviour {
 		}
 
 		// The latest scores are cached for the ad callback, which adds PG to TPG.
-		PG = PGa;
-		TPG = TPGa;
+		PG = Points.Score;
+		TPG = Points.TotalScore;
 
 	}
 		

@@ -5,13 +5,13 @@ using UnityEngine;
 /// divided by offset, so a larger offset gives slower movement.
 /// </summary>
 public class SimpleParallax : MonoBehaviour {
-	private float X;
+	private float cameraStartX;
 	private float startX;
 	public float offset;
 	public bool FollowCamera = false;
 
 	void Start() {
-		X = Camera.main.transform.position.x;
+		cameraStartX = Camera.main.transform.position.x;
 		startX = transform.position.x;
 	}
 
@@ -19,15 +19,15 @@ public class SimpleParallax : MonoBehaviour {
 		if (FollowCamera) {
 			// With FollowCamera the layer drifts with the camera; otherwise it drifts the other
 			// way. An offset of zero gives a division by zero.
-			var temp = (Camera.main.transform.position.x - X) / offset;
-			var xa = transform.position;
-			xa.x = startX + temp;
-			transform.position = xa;
+			var drift = (Camera.main.transform.position.x - cameraStartX) / offset;
+			var pos = transform.position;
+			pos.x = startX + drift;
+			transform.position = pos;
 		} else {
-			var temp1 = (X - Camera.main.transform.position.x) / offset;
-			var xb = transform.position;
-			xb.x = startX + temp1;
-			transform.position = xb;
+			var drift = (cameraStartX - Camera.main.transform.position.x) / offset;
+			var pos = transform.position;
+			pos.x = startX + drift;
+			transform.position = pos;
 		}
 
 

@@ -1260,13 +1260,13 @@ public class YG : MonoBehaviour {
 				Instantiate(GOExplode, transform.position, transform.rotation);
 
 				// Moving the object up to y = 15 takes the character out of play.
-				int a = 15;
+				int hiddenY = 15;
 
-				Vector3 c = ygGameObject.transform.position;
+				Vector3 pos = ygGameObject.transform.position;
 				
-				c.y = a;
+				pos.y = hiddenY;
 				
-				ygGameObject.transform.position = c;
+				ygGameObject.transform.position = pos;
 
 			}
 
@@ -1307,13 +1307,13 @@ public class YG : MonoBehaviour {
 
 			Instantiate(GOExplode, transform.position, transform.rotation);
 
-			int a = 15;
+			int hiddenY = 15;
 			
-			Vector3 c = ygGameObject.transform.position;
+			Vector3 pos = ygGameObject.transform.position;
 			
-			c.y = a;
+			pos.y = hiddenY;
 			
-			ygGameObject.transform.position = c;
+			ygGameObject.transform.position = pos;
 
 		}
 
@@ -1350,13 +1350,13 @@ public class YG : MonoBehaviour {
 
 			Instantiate(GOExplode, transform.position, transform.rotation);
 
-			int a = 15;
+			int hiddenY = 15;
 			
-			Vector3 c = ygGameObject.transform.position;
+			Vector3 pos = ygGameObject.transform.position;
 			
-			c.y = a;
+			pos.y = hiddenY;
 			
-			ygGameObject.transform.position = c;
+			ygGameObject.transform.position = pos;
 		}
 
 	}
