@@ -1,7 +1,5 @@
 using System;
 
-using System.Runtime.CompilerServices;
-
 using UnityEngine;
 
 [Serializable]
@@ -11,21 +9,15 @@ public class BossBullet : MonoBehaviour
     public int bossBulletSpeed;
     public PolygonCollider2D bulletCollider;
 /*Methods*/
-    public BossBullet() : base()
-    {
-        return;
-    }
     public virtual void Awake()
     {
         // Range with int arguments excludes the upper bound, so speed is -25 to -16; the negative
         // value times Vector2.left moves the bullet right.
         bossBulletSpeed = UnityEngine.Random.Range(-25, -15);
         bulletCollider = (PolygonCollider2D)GetComponent(typeof(PolygonCollider2D));
-        return;
     }
     public virtual void Start()
     {
-        return;
     }
     public virtual void FixedUpdate()
     {
@@ -41,7 +33,6 @@ public class BossBullet : MonoBehaviour
     	{
     		bulletCollider.isTrigger = false;
     	}
-    	return;
     }
     public virtual void OnCollisionEnter2D(Collision2D other)
     {
@@ -51,6 +42,5 @@ public class BossBullet : MonoBehaviour
         {
             UnityEngine.Object.Destroy(base.gameObject);
         }
-        return;
     }
 }

@@ -1,7 +1,5 @@
 using System;
 
-using System.Runtime.CompilerServices;
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -18,10 +16,6 @@ public class Bullet2 : MonoBehaviour
     [NonSerialized]
     public static float BulletDamage;
 /*Methods*/
-    public Bullet2() : base()
-    {
-        return;
-    }
     public virtual void Awake()
     {
         // Character ids 1 to 6 pick the speed source below; any other id leaves bulletSpeed at 0
@@ -29,7 +23,6 @@ public class Bullet2 : MonoBehaviour
         character = PlayerPrefs.GetInt("character");
         // Static, so every Awake of this type resets the shared damage value to 2.
         BulletDamage = 2;
-        return;
     }
     public virtual void Start()
     {
@@ -61,12 +54,10 @@ public class Bullet2 : MonoBehaviour
         }
         // Checked every 0.2 seconds instead of every frame to limit the player lookups.
         InvokeRepeating("BulletCheck", 0f, 0.2f);
-        return;
     }
     public virtual void FixedUpdate()
     {
     	transform.Translate(Vector2.right * bulletSpeed * Time.deltaTime);
-    	return;
     }
     public virtual void OnCollisionEnter2D(Collision2D other)
     {
@@ -85,12 +76,10 @@ public class Bullet2 : MonoBehaviour
             BulletDestroy();
             UnityEngine.Object.Destroy(other.gameObject);
         }
-        return;
     }
     public virtual void BulletDestroy()
     {
         UnityEngine.Object.Destroy(base.gameObject);
-        return;
     }
     public virtual void BulletCheck()
     {
@@ -104,6 +93,5 @@ public class Bullet2 : MonoBehaviour
     	{
     		BulletDestroy();
     	}
-    	return;
     }
 }

@@ -1,8 +1,6 @@
 using System;
 
 using System.Collections;
-using System.Runtime.CompilerServices;
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -43,10 +41,6 @@ public class Invincible : MonoBehaviour
     public float ShakeY;
     public bool JetShake;
 /*Methods*/
-    public Invincible() : base()
-    {
-        return;
-    }
     public virtual void Awake()
     {
         // The audio sources are created in Awake so they exist before Start can schedule onGo.
@@ -60,7 +54,6 @@ public class Invincible : MonoBehaviour
         StartInvTime = 4;
         CanAfterBurn = true;
         canPlayInvFull = true;
-        return;
     }
     public virtual void Start()
     {
@@ -84,7 +77,6 @@ public class Invincible : MonoBehaviour
             // requires.
             Invoke("onGo", 3f);
         }
-        return;
     }
     public virtual void Update()
     {
@@ -200,6 +192,5 @@ public class Invincible : MonoBehaviour
         ShakeY = UnityEngine.Random.Range(0.1f, -0.1f);
         Vector2 offset = new Vector2(ShakeX, ShakeY);
         ObjToShake.localPosition = offset;
-        return;
     }
 }

@@ -1,7 +1,5 @@
 using System;
 
-using System.Runtime.CompilerServices;
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -30,14 +28,9 @@ public class LifeContinue : MonoBehaviour
     public static bool shouldWait;
     public int firstStart;
 /*Methods*/
-    public LifeContinue() : base()
-    {
-        return;
-    }
     public virtual void Start()
     {
         FirstStart();
-        return;
     }
     public virtual void Update()
     {
@@ -47,7 +40,6 @@ public class LifeContinue : MonoBehaviour
         LifeConTimer.fillAmount = LifeConCalc;
         PG = Points.Score;
         TPG = Points.TotalScore;
-        return;
     }
     public virtual void ShowAdContinue()
     {
@@ -61,7 +53,6 @@ public class LifeContinue : MonoBehaviour
             HZIncentivizedAd.ShowWithOptions(options);
         }
         HZIncentivizedAd.Fetch("Continue");
-        return;
     }
     public virtual void ShowAdDouble()
     {
@@ -73,7 +64,6 @@ public class LifeContinue : MonoBehaviour
             HZIncentivizedAd.ShowWithOptions(options);
         }
         HZIncentivizedAd.Fetch("Double");
-        return;
     }
     public virtual void FirstStart()
     {
@@ -122,7 +112,6 @@ public class LifeContinue : MonoBehaviour
             continueBuyBlock.SetActive(false);
             DoubleUpBlock.SetActive(false);
         }
-        return;
     }
     public virtual void SecondStart()
     {
@@ -130,7 +119,6 @@ public class LifeContinue : MonoBehaviour
         continueWatchBlock.SetActive(false);
         continueBuyBlock.SetActive(false);
         DoubleUpBlock.SetActive(false);
-        return;
     }
     public virtual void Main()
     {

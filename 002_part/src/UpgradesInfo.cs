@@ -1,7 +1,5 @@
 using System;
 
-using System.Runtime.CompilerServices;
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -12,17 +10,12 @@ public class UpgradesInfo : MonoBehaviour
     public Text upgradesInfo;
     public int TempScroll;
 /*Methods*/
-    public UpgradesInfo() : base()
-    {
-        return;
-    }
     // Start is called before the first frame update
     public virtual void Start()
     {
         // Starts at 10, a value no upgrade index uses, so the first Update always differs from
         // Menu2.Scroll and fills in the text.
         TempScroll = 10;
-        return;
     }
     // Update is called once per frame
     public virtual void Update()
@@ -32,7 +25,6 @@ public class UpgradesInfo : MonoBehaviour
         {
             UpdateScroll();
         }
-        return;
     }
     /// <summary>
     /// Indexes 0 to 4 each have a description; any other index leaves the previous text in place.
@@ -61,6 +53,5 @@ public class UpgradesInfo : MonoBehaviour
         {
             upgradesInfo.text = "Dragons\' favourite. Increases shooting fire rate and damage to enemies";
         }
-        return;
     }
 }
