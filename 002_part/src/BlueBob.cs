@@ -616,19 +616,19 @@ public class BlueBob : MonoBehaviour
                 liftForce2 = (int) normalLiftForce;
             }
 
-            if ((Invincible.InvMode == true))
+            if (Invincible.InvMode == true)
             {
                 flyForce2 = 50;
             }
 
-            if ((Invincible.AfterBurn == true))
+            if (Invincible.AfterBurn == true)
             {
                 hn.velocity =
                     new Vector2(hn.velocity.x * .98f, hn.velocity.y);
             }
         }
 
-        if ((Perks.Health == true))
+        if (Perks.Health == true)
             healthPerk();
 
         // The bar is set from the previous step's ratio before it is recomputed, so it lags one
@@ -791,7 +791,7 @@ public class BlueBob : MonoBehaviour
     {
         // The released state is only cleared for character 2; for other characters jetTouch stays
         // true.
-        if ((character == 2))
+        if (character == 2)
         {
             jetTouch = false;
             canSmokeNoise = true;

@@ -210,7 +210,7 @@ public class BossB : MonoBehaviour
         bool @in = true;
 
         //collides with nrmal player bullet
-        if ((other.gameObject.name == "bullet(Clone)" || other.gameObject.name == "bullet1(Clone)" || other.gameObject.name == "bullet2(Clone)" || other.gameObject.name == "bullet3(Clone)" || other.gameObject.name == "bullet4(Clone)"))
+        if (other.gameObject.name == "bullet(Clone)" || other.gameObject.name == "bullet1(Clone)" || other.gameObject.name == "bullet2(Clone)" || other.gameObject.name == "bullet3(Clone)" || other.gameObject.name == "bullet4(Clone)")
         {
             AudioBossHit.Play();
             // Each hit adds 0.2 to the shared invincibility fill.

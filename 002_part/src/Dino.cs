@@ -574,7 +574,7 @@ public class Dino : MonoBehaviour {
 			
 			// Normal forces are restored only when no boss hold, invincibility, entrance or car
 			// mode is active.
-			if ((BossG.stopChar == false  && BossP.stopChar == false  && BossB.stopChar == false  && BossR.stopChar == false && Invincible.InvMode == false && Entrance == false && Car.CarMode == false)){
+			if (BossG.stopChar == false  && BossP.stopChar == false  && BossB.stopChar == false  && BossR.stopChar == false && Invincible.InvMode == false && Entrance == false && Car.CarMode == false){
 
 				float newVx = kj.velocity.x * 1;//process velocity.x
 				Vector2 vel;

@@ -82,11 +82,11 @@ public class Perks : MonoBehaviour
 		}
 		// Clamp the countdown to the range 0..maxTime so the bar never fills below empty or above
 		// full.
-		if ((this.perkTimer <= 0))
+		if (this.perkTimer <= 0)
 		{
 			this.perkTimer = 0f;
 		}
-		if ((this.perkTimer >= this.maxTime))
+		if (this.perkTimer >= this.maxTime)
 		{
 			this.perkTimer = this.maxTime;
 		}
@@ -112,7 +112,7 @@ public class Perks : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
 	{
-		if ((other.gameObject.name == "?"))
+		if (other.gameObject.name == "?")
 		{
 			GameObject.Destroy(other.gameObject);
 			// Reads the shared flag PerksAnim clears, so both scripts see the same pickup as
@@ -128,7 +128,7 @@ public class Perks : MonoBehaviour
 				Perks.perk = UnityEngine.Random.Range(1, 6);
 				// Matches PerksAnim's 4 second reel, so the effect starts when the reel stops.
 				yield return new WaitForSeconds(4f);
-				if ((Perks.perk == 1))
+				if (Perks.perk == 1)
 				{
 					this.perkNameUI.text = "Ghost";
 					this.perkTimer = this.ghostTime;
@@ -139,7 +139,7 @@ public class Perks : MonoBehaviour
 					Perks.ghost = false;
 					this.allowToPerk = true;
 				}
-				if ((Perks.perk == 2))
+				if (Perks.perk == 2)
 				{
 					this.perkNameUI.text = "Shrink";
 					this.perkTimer = this.shrinkTime;
@@ -151,12 +151,12 @@ public class Perks : MonoBehaviour
 					this.allowToPerk = true;
 				}
 				// Extra life only sets the flag; it has no timer.
-				if ((Perks.perk == 3))
+				if (Perks.perk == 3)
 				{
 					Perks.Health = true;
 					this.allowToPerk = true;
 				}
-				if ((Perks.perk == 4))
+				if (Perks.perk == 4)
 				{
 					this.perkNameUI.text = "Double Points";
 					this.perkTimer = this.doubleTime;
@@ -167,7 +167,7 @@ public class Perks : MonoBehaviour
 					Perks.doubleUp = false;
 					this.allowToPerk = true;
 				}
-				if ((Perks.perk == 5))
+				if (Perks.perk == 5)
 				{
 					this.perkNameUI.text = "Triple Points";
 					this.perkTimer = this.tripleTime;
@@ -180,7 +180,7 @@ public class Perks : MonoBehaviour
 				}
 			}
 			// A pickup taken while a power is active marks 10 s of extra time.
-			if ((this.allowToPerk == false))
+			if (this.allowToPerk == false)
 			{
 				this.addExtraTime = true;
 				this.extraTime = 10f;

@@ -85,7 +85,7 @@ public class PerksAnim : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter2D(Collider2D other)
 	{
-		if ((other.gameObject.name == "?"))
+		if (other.gameObject.name == "?")
 		{
 			// allowToPerk stays true here because Perks waits a step before clearing it, so the
 			// reel starts on the same hit.
@@ -99,7 +99,7 @@ public class PerksAnim : MonoBehaviour
 				yield return new WaitForSeconds(4f);
 				this.AudioReel.Stop();
 				this.Reel.SetActive(false);
-				if ((Perks.perk == 1))
+				if (Perks.perk == 1)
 				{
 					this.AudioPerkX.Play();
 					this.GhostUp.SetActive(true);
@@ -122,7 +122,7 @@ public class PerksAnim : MonoBehaviour
 					this.GhostDn.SetActive(false);
 					PerksAnim.allowToPerk = true;
 				}
-				if ((Perks.perk == 2))
+				if (Perks.perk == 2)
 				{
 					this.AudioPerkX.Play();
 					this.ShrinkUp.SetActive(true);
@@ -142,7 +142,7 @@ public class PerksAnim : MonoBehaviour
 					PerksAnim.allowToPerk = true;
 				}
 				// Extra life has no timer bar, only the icon.
-				if ((Perks.perk == 3))
+				if (Perks.perk == 3)
 				{
 					this.AudioPerkX.Play();
 					this.HealthUp.SetActive(true);
@@ -152,7 +152,7 @@ public class PerksAnim : MonoBehaviour
 					this.HealthUp.SetActive(false);
 					PerksAnim.allowToPerk = true;
 				}
-				if ((Perks.perk == 4))
+				if (Perks.perk == 4)
 				{
 					this.AudioPerkX.Play();
 					this.DoubleUp.SetActive(true);
@@ -171,7 +171,7 @@ public class PerksAnim : MonoBehaviour
 					this.DoubleDn.SetActive(false);
 					PerksAnim.allowToPerk = true;
 				}
-				if ((Perks.perk == 5))
+				if (Perks.perk == 5)
 				{
 					this.AudioPerkX.Play();
 					this.TripleUp.SetActive(true);

@@ -114,7 +114,7 @@ public class Points : MonoBehaviour
 		if (GreenDragon.GameOver1 || BlueBob.GameOver2 || RedDragon.GameOver3 || Dino.GameOver4 || YG.GameOver5 || Cyan.GameOver6)
 		{
 			// High score is only kept in mode 2.
-			if (((Points.HighScore < Points.PlayerScore) && (this.Mode == 2)))
+			if ((Points.HighScore < Points.PlayerScore) && (this.Mode == 2))
 			{
 				Points.HighScore = Points.PlayerScore;
 				this.HighScoreBool = true;
@@ -123,47 +123,47 @@ public class Points : MonoBehaviour
 			}
 			// Level thresholds S1..S10 rise from 10 to 1,000,000; bounds are strict, so a total
 			// exactly on a threshold sets no level and the previous value stays.
-			if ((Points.TotalPlayerScore < this.S1))
+			if (Points.TotalPlayerScore < this.S1)
 			{
 				Points.PlayerLevel = 0;
 			}
-			if (((Points.TotalPlayerScore > this.S1) && (Points.TotalPlayerScore < this.S2)))
+			if ((Points.TotalPlayerScore > this.S1) && (Points.TotalPlayerScore < this.S2))
 			{
 				Points.PlayerLevel = 1;
 			}
-			if (((Points.TotalPlayerScore > this.S2) && (Points.TotalPlayerScore < this.S3)))
+			if ((Points.TotalPlayerScore > this.S2) && (Points.TotalPlayerScore < this.S3))
 			{
 				Points.PlayerLevel = 2;
 			}
-			if (((Points.TotalPlayerScore > this.S3) && (Points.TotalPlayerScore < this.S4)))
+			if ((Points.TotalPlayerScore > this.S3) && (Points.TotalPlayerScore < this.S4))
 			{
 				Points.PlayerLevel = 3;
 			}
-			if (((Points.TotalPlayerScore > this.S4) && (Points.TotalPlayerScore < this.S5)))
+			if ((Points.TotalPlayerScore > this.S4) && (Points.TotalPlayerScore < this.S5))
 			{
 				Points.PlayerLevel = 4;
 			}
-			if (((Points.TotalPlayerScore > this.S5) && (Points.TotalPlayerScore < this.S6)))
+			if ((Points.TotalPlayerScore > this.S5) && (Points.TotalPlayerScore < this.S6))
 			{
 				Points.PlayerLevel = 5;
 			}
-			if (((Points.TotalPlayerScore > this.S6) && (Points.TotalPlayerScore < this.S7)))
+			if ((Points.TotalPlayerScore > this.S6) && (Points.TotalPlayerScore < this.S7))
 			{
 				Points.PlayerLevel = 6;
 			}
-			if (((Points.TotalPlayerScore > this.S7) && (Points.TotalPlayerScore < this.S8)))
+			if ((Points.TotalPlayerScore > this.S7) && (Points.TotalPlayerScore < this.S8))
 			{
 				Points.PlayerLevel = 7;
 			}
-			if (((Points.TotalPlayerScore > this.S8) && (Points.TotalPlayerScore < this.S9)))
+			if ((Points.TotalPlayerScore > this.S8) && (Points.TotalPlayerScore < this.S9))
 			{
 				Points.PlayerLevel = 8;
 			}
-			if (((Points.TotalPlayerScore > this.S9) && (Points.TotalPlayerScore < this.S10)))
+			if ((Points.TotalPlayerScore > this.S9) && (Points.TotalPlayerScore < this.S10))
 			{
 				Points.PlayerLevel = 9;
 			}
-			if ((Points.TotalPlayerScore > this.S10))
+			if (Points.TotalPlayerScore > this.S10)
 			{
 				Points.PlayerLevel = 10;
 			}
@@ -171,19 +171,19 @@ public class Points : MonoBehaviour
 			PlayerPrefs.Save();
 			// No level-up while double or triple coins is active; since this runs every frame, the
 			// bonus follows once the power ends.
-			if ((((Points.PlayerLevel != this.startPlayerLevel) && Perks.tripleUp == false) && Perks.doubleUp == false))
+			if (((Points.PlayerLevel != this.startPlayerLevel) && Perks.tripleUp == false) && Perks.doubleUp == false)
 			{
 				this.StartCoroutine(LevelUp());
 			}
-			if ((this.Mode == 1))
+			if (this.Mode == 1)
 			{
 				this.GameOverPanel.SetActive(true);
 			}
-			if ((this.Mode == 2))
+			if (this.Mode == 2)
 			{
 				this.GameOverPanelTA.SetActive(true);
 			}
-			if ((this.Mode == 3))
+			if (this.Mode == 3)
 			{
 				this.GameOverPanelS.SetActive(true);
 			}
@@ -192,12 +192,12 @@ public class Points : MonoBehaviour
 
 	public virtual void OnTriggerEnter2D(Collider2D other)
 	{
-		if ((other.gameObject.name == "Coin"))
+		if (other.gameObject.name == "Coin")
 		{
 			this.AudioCoin.Play();
 			// Base coin gives 1 point and 2 boost to every character; double gives 2 and 4, triple
 			// 3 and 6.
-			if (((Perks.doubleUp == false) && (Perks.tripleUp == false)))
+			if ((Perks.doubleUp == false) && (Perks.tripleUp == false))
 			{
 				Points.Score += 1;
 				GameObject.Destroy(other.gameObject);
