@@ -29,8 +29,8 @@ public class BombB : MonoBehaviour
         this.BombBHealth = 1f;
         this.BombBScore = 1;
         this.BombBFill = 0.2f;
-        this.BombCollider = (BoxCollider2D)base.GetComponent(typeof(BoxCollider2D));
-        this.BombSprite = (SpriteRenderer)base.GetComponent(typeof(SpriteRenderer));
+        this.BombCollider = (BoxCollider2D)GetComponent(typeof(BoxCollider2D));
+        this.BombSprite = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
         this.bulletHit = false;
     }
 
@@ -153,7 +153,7 @@ public class BombB : MonoBehaviour
             Points.PlayerScore += (this.BombBScore * 3);
         if (other.gameObject.tag == "Character")
         {
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombBHealth -= this.BombBHealth;
         }
         if (other.gameObject.name == "BombB" || other.gameObject.name == "BombR" || other.gameObject.name == "BombY" || other.gameObject.name == "BombP")
@@ -162,7 +162,7 @@ public class BombB : MonoBehaviour
             // This waits 0.1 s before exploding, so a chain of bombs sets off in a staggered
             // sequence.
             yield return new WaitForSeconds(0.1f);
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombCollider.isTrigger = true;
             Vector2 size = this.BombCollider.size;
             size.x = size.x * 5.5f;
@@ -178,6 +178,6 @@ public class BombB : MonoBehaviour
     {
         // Glow is destroyed separately because it may not be a child of this object.
         UnityEngine.Object.Destroy(this.glow);
-        UnityEngine.Object.Destroy(base.gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
 }

@@ -27,8 +27,8 @@ public class BombG : MonoBehaviour
         this.BombGHealth = 1f;
         this.BombGScore = 1;
         this.BombGFill = 0.1f;
-        this.BombCollider = (CircleCollider2D)base.GetComponent(typeof(CircleCollider2D));
-        this.BombSprite = (SpriteRenderer)base.GetComponent(typeof(SpriteRenderer));
+        this.BombCollider = (CircleCollider2D)GetComponent(typeof(CircleCollider2D));
+        this.BombSprite = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
     }
 
     public virtual void Start()
@@ -131,14 +131,14 @@ public class BombG : MonoBehaviour
             Points.PlayerScore += (this.BombGScore * 3);
         if (other.gameObject.tag == "Character")
         {
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombGHealth -= this.BombGHealth;
         }
         if (other.gameObject.name == "BombB" || other.gameObject.name == "BombR" || other.gameObject.name == "BombY" || other.gameObject.name == "BombP")
         {
             // The delay gives chained bombs a staggered explosion.
             yield return new WaitForSeconds(0.1f);
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombGHealth -= this.BombGHealth;
         }
     }
@@ -146,6 +146,6 @@ public class BombG : MonoBehaviour
     public virtual void BombDestroy()
     {
         UnityEngine.Object.Destroy(this.glow);
-        UnityEngine.Object.Destroy(base.gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
 }

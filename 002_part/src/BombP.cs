@@ -41,8 +41,8 @@ public class BombP : MonoBehaviour
         // This is the fuse time in seconds between contact and explosion; every delayed branch
         // waits for it.
         this.BombCountDown = 0.2f;
-        this.BombCollider = (CircleCollider2D)base.GetComponent(typeof(CircleCollider2D));
-        this.BombSprite = (SpriteRenderer)base.GetComponent(typeof(SpriteRenderer));
+        this.BombCollider = (CircleCollider2D)GetComponent(typeof(CircleCollider2D));
+        this.BombSprite = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
         this.bulletHit = false;
     }
 
@@ -168,7 +168,7 @@ public class BombP : MonoBehaviour
             Points.PlayerScore += (this.BombPScore * 3);
         if (other.gameObject.tag == "Character")
         {
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombPHealth -= this.BombPHealth;
         }
         if (other.gameObject.name == "BombB" || other.gameObject.name == "BombR" || other.gameObject.name == "BombY" || other.gameObject.name == "BombP")
@@ -177,7 +177,7 @@ public class BombP : MonoBehaviour
             // A bomb set off by another bomb waits the same fuse, so chain reactions spread out in
             // time.
             yield return new WaitForSeconds(this.BombCountDown);
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombCollider.isTrigger = true;
             this.BombCollider.radius = (this.BombCollider.radius * 3f);
             this.BombSprite.enabled = false;
@@ -190,7 +190,7 @@ public class BombP : MonoBehaviour
     public virtual void BombDestroy()
     {
         UnityEngine.Object.Destroy(this.glow);
-        UnityEngine.Object.Destroy(base.gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
 
     /// <summary>
@@ -198,7 +198,7 @@ public class BombP : MonoBehaviour
     /// </summary>
     public AudioSource AddAudio(AudioClip clip, bool loop, bool playAwake, float vol)
     {
-        AudioSource audioSource = (AudioSource)base.gameObject.AddComponent(typeof(AudioSource));
+        AudioSource audioSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
         audioSource.clip = clip;
         audioSource.loop = loop;
         audioSource.playOnAwake = playAwake;

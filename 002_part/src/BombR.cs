@@ -29,8 +29,8 @@ public class BombR : MonoBehaviour
         this.BombRHealth = 1f;
         this.BombRScore = 1;
         this.BombRFill = 0.2f;
-        this.BombCollider = (CircleCollider2D)base.GetComponent(typeof(CircleCollider2D));
-        this.BombSprite = (SpriteRenderer)base.GetComponent(typeof(SpriteRenderer));
+        this.BombCollider = (CircleCollider2D)GetComponent(typeof(CircleCollider2D));
+        this.BombSprite = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
         this.bulletHit = false;
     }
 
@@ -132,14 +132,14 @@ public class BombR : MonoBehaviour
             Points.PlayerScore += (this.BombRScore * 3);
         if (other.gameObject.tag == "Character")
         {
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombRHealth -= this.BombRHealth;
         }
         if (other.gameObject.name == "BombB" || other.gameObject.name == "BombR" || other.gameObject.name == "BombY" || other.gameObject.name == "BombP")
         {
             // Chain reactions from other bombs explode at once, with no delay before the blast.
             this.bulletHit = true;
-            UnityEngine.Object.Instantiate(this.explosionPrefab, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Instantiate(this.explosionPrefab, transform.position, transform.rotation);
             this.BombCollider.isTrigger = true;
             this.BombCollider.radius = (this.BombCollider.radius * 3f);
             this.BombSprite.enabled = false;
@@ -152,6 +152,6 @@ public class BombR : MonoBehaviour
     public virtual void BombDestroy()
     {
         UnityEngine.Object.Destroy(this.glow);
-        UnityEngine.Object.Destroy(base.gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
 }

@@ -40,7 +40,7 @@ public class BossBullet : MonoBehaviour
         // an array, empty rather than null when no player exists.
         if (GameObject.FindGameObjectsWithTag("Player") != null && !Perks.ghost)
         {
-            UnityEngine.Object.Destroy(base.gameObject);
+            UnityEngine.Object.Destroy(gameObject);
         }
     }
 }

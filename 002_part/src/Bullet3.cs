@@ -79,7 +79,7 @@ public class Bullet3 : MonoBehaviour
     }
     public virtual void BulletDestroy()
     {
-        UnityEngine.Object.Destroy(base.gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
     public virtual void BulletCheck()
     {
