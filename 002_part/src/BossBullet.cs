@@ -5,10 +5,8 @@ using UnityEngine;
 [Serializable]
 public class BossBullet : MonoBehaviour
 {
-/*Attributes*/
     public int bossBulletSpeed;
     public PolygonCollider2D bulletCollider;
-/*Methods*/
     public virtual void Awake()
     {
         // Range with int arguments excludes the upper bound, so speed is -25 to -16; the negative

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 [Serializable]
 public class Bullet : MonoBehaviour
 {
-/*Attributes*/
     public bool destroy;
     public int bulletSpeed;
     public bool bossHit;
@@ -15,7 +14,6 @@ public class Bullet : MonoBehaviour
     public Transform BulletExplode;
     [NonSerialized]
     public static float BulletDamage;
-/*Methods*/
     public virtual void Awake()
     {
         // Character ids 1 to 6 pick the speed source below; any other id leaves bulletSpeed at 0

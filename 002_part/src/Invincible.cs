@@ -7,7 +7,6 @@ using UnityEngine.UI;
 [Serializable]
 public class Invincible : MonoBehaviour
 {
-/*Attributes*/
     [NonSerialized]
     public static float Fill;
     public Image FillTube;
@@ -40,7 +39,6 @@ public class Invincible : MonoBehaviour
     public float ShakeX;
     public float ShakeY;
     public bool JetShake;
-/*Methods*/
     public virtual void Awake()
     {
         // The audio sources are created in Awake so they exist before Start can schedule onGo.
@@ -172,8 +170,7 @@ public class Invincible : MonoBehaviour
     }
     public virtual AudioSource AddAudio(AudioClip clip, bool loop, bool playAwake, float vol)
     {
-        AudioSource audioSource = default(AudioSource);
-        audioSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+        AudioSource audioSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
         audioSource.clip = clip;
         audioSource.loop = loop;
         audioSource.playOnAwake = playAwake;

@@ -8,7 +8,6 @@ using Heyzap;
 [Serializable]
 public class LifeContinue : MonoBehaviour
 {
-/*Attributes*/
     public Image LifeConTimer;
     [NonSerialized]
     public static float LifeConTime;
@@ -27,7 +26,6 @@ public class LifeContinue : MonoBehaviour
     [NonSerialized]
     public static bool shouldWait;
     public int firstStart;
-/*Methods*/
     public virtual void Start()
     {
         FirstStart();

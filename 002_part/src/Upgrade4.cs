@@ -1141,7 +1141,7 @@ public class Upgrade4 : MonoBehaviour {
 			
 			//Texts
 			PriceUI.text = Price.ToString();
-			currentX4UI.text =  string.Concat("Level ", currentX4.ToString());
+			currentX4UI.text =  "Level " + currentX4.ToString();
 			
 			// Hiding the button here is not undone by the GotMoney branches below. They only
 			// reactivate it while maxLevelReached is false.
@@ -1151,7 +1151,7 @@ public class Upgrade4 : MonoBehaviour {
 			}
 			// Shows the level the player would reach next, one above currentX4.
 			if (maxLevelReached == false)
-			UpgradeToLevelUI.text = string.Concat("Level ", (currentX4+1).ToString());
+			UpgradeToLevelUI.text = "Level " + (currentX4+1).ToString();
 		}
 		
 		
@@ -1203,7 +1203,7 @@ public class Upgrade4 : MonoBehaviour {
 			buyButton.SetActive(false);
 			levelNeeded.SetActive(true);
 			// Names the level the selected tier needs, compared against dnLevel.
-			levelNeededUI.text = string.Concat("Unlocked at Lv. ", reqLevel.ToString());
+			levelNeededUI.text = "Unlocked at Lv. " + reqLevel.ToString();
 		}
 		}
 	}

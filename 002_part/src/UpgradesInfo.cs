@@ -6,10 +6,8 @@ using UnityEngine.UI;
 [Serializable]
 public class UpgradesInfo : MonoBehaviour
 {
-/*Attributes*/
     public Text upgradesInfo;
     public int TempScroll;
-/*Methods*/
     // Start is called before the first frame update
     public virtual void Start()
     {
